@@ -1,6 +1,5 @@
 using Beldevo.Year_2020_Rep.JTableLibUnity;
 using Beldevo.Year_2020_Rep.JTableLibUnity.Model;
-using Beldevo.Year_2020_Rep.JTableLibUnity.sum;
 using Beldevo.Year_2020_Rep.Model;
 using Beldevo.Year_2020_Rep.Unity;
 using Newtonsoft.Json.Linq;
@@ -34,7 +33,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         {
             // Only the automatic split mode is handled here. Any other mode is rejected before any
             // shared executor state is touched.
-            if (dataState.ZXXCFMode != (short)JTableZXXCFMode.自动拆分)
+            if (dataState.ZXXCFMode != (short)ZXXCFMode.Auto)
             {
                 throw new ArgumentException("不是自动拆分");
             }

@@ -84,6 +84,19 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         }
 
         /// <summary>
+        /// 学校类别代码
+        /// </summary>
+        public static class XXLBDMEnum
+        {
+            public const int XXLBDM411 = 411;
+            public const int XXLBDM412 = 412;
+            public const int XXLBDM413 = 413;
+            public const int XXLBDM414 = 414;
+            public const int XXLBDM415 = 415;
+            public const int XXLBDM61 = 61;
+        }
+
+        /// <summary>
         /// 异常列表
         /// </summary>
         public System.Collections.Generic.List<string> Exceptions
@@ -963,6 +976,24 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             SetChildValue(cellName, cfs);
         }
+
+        /// <summary>
+        /// 按sourceName设置中已输入的值调整拆分（trim为false时不调整），未指定学生数时按NPJXSS拆分
+        /// </summary>
+        public void SplitCell(string cellName, bool ignoreFree, string sourceName, bool trim = true, double? newNPJXSS411Value = null, double? newNPJXSS413Value = null, double? newNPJXSS61Value = null)
+        {
+            double gaoZhongStuNum = newNPJXSS411Value ?? NPJXSS[411];
+            double chuZhongStuNum = newNPJXSS413Value ?? NPJXSS[413];
+            double xiaoXueStuNum = newNPJXSS61Value ?? NPJXSS[61];
+            if (trim)
+            {
+                SplitCell(cellName, ignoreFree, sourceName, false, gaoZhongStuNum, chuZhongStuNum, xiaoXueStuNum);
+            }
+            else
+            {
+                SplitCell(cellName, ignoreFree, gaoZhongStuNum, chuZhongStuNum, xiaoXueStuNum);
+            }
+        }
         #endregion
 
         /// <summary>
@@ -1711,7 +1742,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="qiZhongOrChildrenCellNames">子格</param>
         /// <param name="minCellName">比最小值小的格（首个格）</param>
         /// <param name="minQiZhongOrChildrenCellNames">比最小值小的子格（首个格）</param>
-        public void SplitCellWithQiZhongAndChildren(string cellName, string[] qiZhongOrChildrenCellNames, string minCellName, string[] minQiZhongOrChildrenCellNames)
+        public void SplitCellWithQiZhongAndChildren(string cellName, string[] qiZhongOrChildrenCellNames, string minCellName, params string[] minQiZhongOrChildrenCellNames)
         {
             long parentValue = this.SourceTable.Achieve<long>(0, cellName);
 
@@ -2478,7 +2509,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// </summary>
         /// <param name="parentCellName"></param>
         /// <param name="childrenCellNames"></param>
-        public void SplitChildrenCellWithParent(string parentCellName, string[] childrenCellNames)
+        public void SplitChildrenCellWithParent(string parentCellName, params string[] childrenCellNames)
         {
             foreach (var childrenCellName in childrenCellNames)
             {

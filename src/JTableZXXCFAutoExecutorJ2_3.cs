@@ -1,6 +1,5 @@
 using System;
 
-using Beldevo.Year_2020_Rep.JTableLib;
 using Beldevo.Year_2020_Rep.Common;
 
 namespace Beldevo.Year_2020_Rep.JTableLibCollection

@@ -104,7 +104,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             {
                                 if (zxxcfs[k] == setting.XXLBDM)
                                 {
-                                    if (dataState.ZXXCFMode == (int)ZXXCFMode.AUTOMATIC)
+                                    if (dataState.ZXXCFMode == (int)ZXXCFMode.Auto)
                                     {
                                         // In automatic mode the parent is a copy, so filling it
                                         // leaves the submitted table untouched; Copy does not keep
@@ -112,7 +112,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                         parentData = findedData.Copy();
                                         parentData.TableName = findedData.TableName;
                                     }
-                                    else if (dataState.ZXXCFMode == (int)ZXXCFMode.MANUAL)
+                                    else if (dataState.ZXXCFMode == (int)ZXXCFMode.Manual)
                                     {
                                         // In manual mode the submitted table itself becomes the
                                         // parent, and filling it changes the caller's data in

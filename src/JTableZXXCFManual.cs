@@ -22,7 +22,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         {
             // Only manual mode is accepted, because Prepare then hands back the submitted parent
             // tables themselves, which are what this method fills.
-            if (dataState.ZXXCFMode != (int)ZXXCFMode.MANUAL)
+            if (dataState.ZXXCFMode != (int)ZXXCFMode.Manual)
             {
                 throw new ArgumentException("不是手动拆分");
             }
