@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Beldevo.Year_2020_Rep.Common;
+using Beldevo.Year_2020_Rep.JTableLibUnity.Model;
+using Beldevo.Year_2020_Rep.Model;
+using Xunit;
+
+namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
+{
+    public class JTableZXXCFAutoTests
+    {
+        static readonly ModelReporter reporter = TestData.Reporter(Reporters.StatsTable, TestData.AutoSizes.Keys.ToArray());
+
+        [Fact]
+        public void Spliter_414_PartsAddUpToParentAndAnswersAreSaved()
+        {
+            var datas = TestData.AutoTables(414, 413, 61);
+            TestData.FillAgreeingTotals(datas, 414, 0);
+            var dataState = new ModelJTableDataState() { ZXXCFMode = ZXXCFMode.Auto };
+
+            var result = new JTableCollection().Spliter(reporter, TestData.Setting(414), dataState, TestData.AutoMappings(), datas);
+
+            Assert.True(result);
+            foreach (var cell in new[] { Tuple.Create("j2_1", "c40_1", 1000L), Tuple.Create("j2_4", "c5_1", 700L), Tuple.Create("j2_6", "c5_3", 1000L), Tuple.Create("j2_7", "c3_1", 500L) })
+            {
+                var parts = TestData.Parts(datas, cell.Item1, cell.Item2);
+                Assert.Equal(0L, parts[0]);
+                Assert.True(parts[1] > 0 && parts[2] > 0);
+                Assert.Equal(cell.Item3, parts.Sum());
+            }
+            Assert.Equal("{\"zsf\":false,\"xf\":false,\"syf\":false,\"gzhsbz\":false,\"gzmfjks\":false,\"gzjssgyjf\":false,"
+                + "\"zxfv\":0,\"xfv\":0,\"syfv\":0,\"gzhsbzv\":0,\"gzmfjksv\":0,\"gzjssgyjfv\":0}", dataState.ZXXCFExtend);
+        }
+
+        [Fact]
+        public void Spliter_415_UsesSavedAnswers()
+        {
+            var datas = TestData.AutoTables(415, 411, 413, 61);
+            TestData.FillAgreeingTotals(datas, 415, 100);
+            var j2_3 = TestData.Find(datas, "j2_3", 415).Rows[0];
+            j2_3["c29_1"] = 1200L;
+            j2_3["c29_6"] = 1200L;
+            // The saved total equals the new one, so the question on the senior-high food
+            // allowance is not asked again and its saved "yes" is used.
+            var dataState = new ModelJTableDataState()
+            {
+                ZXXCFMode = ZXXCFMode.Auto,
+                ZXXCFExtend = "{\"gzhsbz\":true,\"gzhsbzv\":1200,\"gzmfjks\":false,\"gzmfjksv\":0}"
+            };
+
+            new JTableZXXCFAuto().Spliter(reporter, TestData.Setting(415), dataState, TestData.AutoMappings(), datas);
+
+            var parts = TestData.Parts(datas, "j2_3", "c29_6");
+            Assert.True(parts.All(part => part > 0));
+            Assert.Equal(1200L, parts.Sum());
+            Assert.Contains("\"gzhsbz\":true", dataState.ZXXCFExtend);
+            Assert.Contains("\"gzhsbzv\":1200", dataState.ZXXCFExtend);
+        }
+
+        [Fact]
+        public void Spliter_RejectsOtherModes()
+        {
+            var exception = Assert.Throws<ArgumentException>(() => new JTableZXXCFAuto().Spliter(
+                reporter, TestData.Setting(414), new ModelJTableDataState() { ZXXCFMode = ZXXCFMode.Manual }, TestData.AutoMappings(), TestData.AutoTables(414, 413, 61)));
+            Assert.Equal("不是自动拆分", exception.Message);
+        }
+    }
+}
