@@ -31,7 +31,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibUnity.Model
         public Dictionary<string, long[]> SettingValues { get; set; } = new Dictionary<string, long[]>();
 
         /// <summary>
-        /// Copies every setting field onto the item.
+        /// Copies the setting fields onto the item, all but JGS: the callers set JGS only on the
+        /// tables that declare a JGS cell.
         /// </summary>
         public virtual void CopyTo(JTableSettingItem item)
         {
@@ -44,7 +45,6 @@ namespace Beldevo.Year_2020_Rep.JTableLibUnity.Model
             item.XXLBDM = this.XXLBDM;
             item.XXLBMC = this.XXLBMC;
             item.CXFLDM = this.CXFLDM;
-            item.JGS = this.JGS;
             item.SettingValues = this.SettingValues;
         }
     }

@@ -33,11 +33,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibUnity.Model
         public bool IsGJCFParent { get; set; }
 
         /// <summary>
-        /// Copies the settings and the item's own fields.
+        /// Copies the settings, JGS and the item's own fields.
         /// </summary>
         public override void CopyTo(JTableSettingItem item)
         {
             base.CopyTo(item);
+            item.JGS = this.JGS;
             item.Sign = this.Sign;
             item.Name = this.Name;
             item.Name2 = this.Name2;
