@@ -957,8 +957,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 this["$j2_3[77,7]$"], this["$j2_3[78,7]$"], this["$j2_3[79,7]$"], this["$j2_3[80,7]$"],
                 this["$j2_3[81,7]$"], this["$j2_3[82,7]$"]);
 
-            // Column 6 must follow column 7. Row 83 column 6 gets no call of its own; it is passed
-            // as row 82's child.
+            // Column 6 must follow column 7. Row 83 column 6 is split before row 82, which reads
+            // its parts as its child.
             SplitCellWithQiZhong(this["$j2_3[73,6]$"], this["$j2_3[73,7]$"]);
             SplitCellWithQiZhong(this["$j2_3[74,6]$"], this["$j2_3[74,7]$"]);
             SplitCellWithQiZhong(this["$j2_3[75,6]$"], this["$j2_3[75,7]$"]);
@@ -968,6 +968,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitCellWithQiZhong(this["$j2_3[79,6]$"], this["$j2_3[79,7]$"]);
             SplitCellWithQiZhong(this["$j2_3[80,6]$"], this["$j2_3[80,7]$"]);
             SplitCellWithQiZhong(this["$j2_3[81,6]$"], this["$j2_3[81,7]$"]);
+            SplitCellWithQiZhong(this["$j2_3[83,6]$"], this["$j2_3[83,7]$"]);
             SplitCellWithQiZhongAndChildren(this["$j2_3[82,6]$"], new string[] { this["$j2_3[83,6]$"] },
                 this["$j2_3[82,7]$"], this["$j2_3[83,7]$"]);
 

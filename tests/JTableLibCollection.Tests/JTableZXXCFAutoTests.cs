@@ -60,6 +60,41 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
         }
 
         [Fact]
+        public void Spliter_415_RowWithNoStaffSplits()
+        {
+            var datas = TestData.AutoTables(415, 411, 413, 61);
+            TestData.FillAgreeingTotals(datas, 415, 100);
+            TestData.Find(datas, "j2_1", 415).Rows[0]["c55_1"] = 0L;
+            var j2_6 = TestData.Find(datas, "j2_6", 415).Rows[0];
+            j2_6["c16_2"] = 0L;
+            j2_6["c16_3"] = 0L;
+            j2_6["c13_2"] = 300L;
+            j2_6["c13_3"] = 300L;
+
+            Assert.True(new JTableCollection().Spliter(reporter, TestData.Setting(415), new ModelJTableDataState() { ZXXCFMode = ZXXCFMode.Auto }, TestData.AutoMappings(), datas));
+        }
+
+        [Fact]
+        public void Spliter_415_SplitsJ2_3Row83()
+        {
+            var datas = TestData.AutoTables(415, 411, 413, 61);
+            TestData.FillAgreeingTotals(datas, 415, 100);
+            var j2_3 = TestData.Find(datas, "j2_3", 415).Rows[0];
+            var row83 = new long[] { 12, 12, 4, 3, 2, 8, 0 };
+            for (int column = 1; column <= 7; column++)
+            {
+                j2_3["c83_" + column] = row83[column - 1];
+                foreach (var row in new[] { 82, 72, 2, 1 })
+                {
+                    j2_3["c" + row + "_" + column] = (long)j2_3["c" + row + "_" + column] + 2 * row83[column - 1];
+                }
+            }
+
+            Assert.True(new JTableCollection().Spliter(reporter, TestData.Setting(415), new ModelJTableDataState() { ZXXCFMode = ZXXCFMode.Auto }, TestData.AutoMappings(), datas));
+            Assert.Equal(8L, TestData.Parts(datas, "j2_3", "c83_6").Sum());
+        }
+
+        [Fact]
         public void Spliter_RejectsOtherModes()
         {
             var exception = Assert.Throws<ArgumentException>(() => new JTableZXXCFAuto().Spliter(
