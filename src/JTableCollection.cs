@@ -38,7 +38,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             List<string> items = new List<string>()
             {
                 setting.DWDM ,
-                setting.DQMC,
+                setting.DWMC,
                 setting.LSGXDM == 0 ? "" : setting.LSGXDM.ToString(),
                 setting.LSGXMC,
                 setting.XXLBDM == 0 ? "" : setting.XXLBDM.ToString(),
@@ -381,8 +381,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             }
                             else if (dataState.ZXXCFMode == ZXXCFMode.Manual)
                             {
-                                // Counts editable tables across all sub-categories in the split
-                                // list. It is not reset per sub-category.
+                                // Counts the editable sub-categories listed so far.
                                 var has = 0;
                                 for (var j = 0; j < lst_xxlb.Length; j++)
                                 {
@@ -415,15 +414,14 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                             else
                                             {
                                                 // JGS is copied only onto the tables of the first
-                                                // editable sub-category. Once any editable table has
-                                                // been seen, has is non-zero, so later
+                                                // editable sub-category. Once that sub-category has
+                                                // been listed, has is non-zero, so later
                                                 // sub-categories keep the value that CopyTo gave
                                                 // them.
                                                 if (!string.IsNullOrEmpty(table.JGSCell) && has == 0)
                                                 {
                                                     item.JGS = setting.JGS;
                                                 }
-                                                has++;
                                             }
                                             item.gjcf = 0;
                                             item.Reserved = 0;
@@ -454,6 +452,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                             items.Add(item);
                                             //end 同一表，不同参数--------------------------------
                                         }
+                                    }
+                                    if (zxxlbdm != setting.XXLBDM)
+                                    {
+                                        has++;
                                     }
                                 }
                             }
@@ -904,7 +906,6 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                                 {
                                                     item.JGS = setting.JGS;
                                                 }
-                                                has++;
                                             }
                                             item.gjcf = 0;
                                             item.Reserved = 0;
@@ -939,6 +940,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                             items.Add(item);
                                             //end 同一表，不同参数--------------------------------
                                         }
+                                    }
+                                    if (zxxlbdm != setting.XXLBDM)
+                                    {
+                                        has++;
                                     }
                                 }
                             }

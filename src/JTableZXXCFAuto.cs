@@ -520,13 +520,14 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         void Handle_ltxry(JTableSetting setting, JTableZXXCFAutoExecutorJ2_1 j2_1Executor, JTableZXXCFAutoExecutor j2_3Executor)
         {
             // When j2_3 has nothing in rows 19/20 for part 413, that part's j2_1 [7,1] retiree
-            // count moves up into 411 and part 413 is set to 0.
+            // count moves up into 411 and part 413 is set to 0. A 414 school has no 411 part, so
+            // its 413 count stays.
             long j2_3_j_gzhscu = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_3Executor["$j2_3[19,1]$"]);
             long j2_3_j_cuptxx = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_3Executor["$j2_3[20,1]$"]);
             long j2_1_j_txzy = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_1Executor["$j2_1[7,1]$"]);
             long j2_1_j_cuptxx = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_1Executor["$j2_1[7,1]$"]);
             long j2_1_j_gzhscu = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"]);
-            if (j2_3_j_gzhscu == 0 && j2_3_j_cuptxx == 0)
+            if (j2_3_j_gzhscu == 0 && j2_3_j_cuptxx == 0 && setting.XXLBDM != JTableCommonCollection.XXLBDM_414)
             {
                 j2_1_j_gzhscu = j2_1_j_cuptxx + j2_1_j_gzhscu;//上移
                 j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"], j2_1_j_gzhscu);
@@ -607,8 +608,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             foreach (DataRow row in tb.Rows)
             {
                 curFlag = row["dwdm"].ToString();
-                // SetDataRow overwrites but never clears. A group lacking a part keeps that part's
-                // row from the previous school.
+                // SetDataRow overwrites but never clears, so the rows are cleared for each new
+                // group; a group lacking a part has no row for it, as the first group.
                 if (preFlag == curFlag)
                 {
                     SetDataRow(ref rowPreSpilite, ref row2_7_411_gaozhong, ref row2_7_413_chuzhong, ref row2_7_61_xiaoxue, row);
@@ -616,6 +617,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 else
                 {
                     Handle(rowPreSpilite, row2_7_411_gaozhong, row2_7_413_chuzhong, row2_7_61_xiaoxue, j2_7Rows);
+                    rowPreSpilite = row2_7_411_gaozhong = row2_7_413_chuzhong = row2_7_61_xiaoxue = null;
                     preFlag = curFlag;
                     SetDataRow(ref rowPreSpilite, ref row2_7_411_gaozhong, ref row2_7_413_chuzhong, ref row2_7_61_xiaoxue, row);
                 }

@@ -951,17 +951,14 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // moves its computed share to the others while keeping the total.
             long[] p = Setting.SettingValues.ContainsKey(field) ? Setting.SettingValues[field] : new long[0];
             // These two fields share one zero pattern: their stored splits are added element by
-            // element. When both exist, the entry under "nczzjzg" is modified in place by this
-            // addition.
+            // element into a new array, so the stored entries stay as they are.
             if (field == "nczzjzg" || field == "nmzzjzg")
             {
                 var t1 = Setting.SettingValues.ContainsKey("nczzjzg") ? Setting.SettingValues["nczzjzg"] : new long[0];
                 var t2 = Setting.SettingValues.ContainsKey("nmzzjzg") ? Setting.SettingValues["nmzzjzg"] : new long[0];
                 if (t1.Length > 0 && t2.Length > 0)
                 {
-                    t1[0] += t2[0];
-                    t1[1] += t2[1];
-                    t1[2] += t2[2];
+                    t1 = new long[] { t1[0] + t2[0], t1[1] + t2[1], t1[2] + t2[2] };
                 }
                 else if (t2.Length > 0)
                     t1 = t2;
@@ -1510,9 +1507,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     var t2 = Setting.SettingValues.ContainsKey("nmzzjzg") ? Setting.SettingValues["nmzzjzg"] : new long[0];
                     if (t1.Length > 0 && t2.Length > 0)
                     {
-                        t1[0] += t2[0];
-                        t1[1] += t2[1];
-                        t1[2] += t2[2];
+                        t1 = new long[] { t1[0] + t2[0], t1[1] + t2[1], t1[2] + t2[2] };
                     }
                     else if (t2.Length > 0)
                         t1 = t2;
@@ -1594,9 +1589,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     var t2 = Setting.SettingValues.ContainsKey("nmzzjzg") ? Setting.SettingValues["nmzzjzg"] : new long[0];
                     if (t1.Length > 0 && t2.Length > 0)
                     {
-                        t1[0] += t2[0];
-                        t1[1] += t2[1];
-                        t1[2] += t2[2];
+                        t1 = new long[] { t1[0] + t2[0], t1[1] + t2[1], t1[2] + t2[2] };
                     }
                     else if (t2.Length > 0)
                         t1 = t2;
@@ -1854,13 +1847,14 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             break;
                         }
                         // Example: overLoad = -30 and another row has col0 = 20, col1 = 50. Then
-                        // 20 is taken from that row, overLoad becomes -10, and the next row is
-                        // tried.
+                        // 20 is moved from that row to this one, overLoad becomes -10, and the
+                        // next row is tried.
                         long overLoad2 = Math.Min(Math.Abs(overLoad), Math.Min(childrenShoudValue[another[j], 0], childrenShoudValue[another[j], 1]));
                         if (overLoad2 > 0)
                         {
                             childrenShoudValue[another[j], 0] -= overLoad2;
                             childrenShoudValue[another[j], 1] -= overLoad2;
+                            childrenShoudValue[i, cun] += overLoad2;
                             overLoad += overLoad2;
                         }
                     }

@@ -19,14 +19,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             switch (Setting.XXLBDM)
             {
                 case 414://事业
-                    // A 414 school books the allocation under 413 and clears 61, leaving 411 as it
-                    // stands.
+                    // A 414 school books the allocation under 413 and clears 61; it has no 411
+                    // part.
                     SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], guocaibia);
                     SetXXLBDMCellValue(61, this["$j2_1[1,1]$"], 0);
                     break;
                 case 412://定额（三定）
-                    // A 412 school clears only 413, so any 61 value set earlier is kept. This
-                    // differs from 415.
+                    // A 412 school books it under 411 and clears 413; it has no 61 part.
                     SetXXLBDMCellValue(411, this["$j2_1[1,1]$"], guocaibia);
                     SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], 0);
                     break;

@@ -311,7 +311,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // none are passed in.
             long yusuanguanggaoshouru = 0, jiaofei = 0, caigou = 0;
 
-            foreach (var item in executor)
+            foreach (var item in executor ?? new JTableZXXCFAutoExecutor[0])
             {
                 yusuanguanggaoshouru += item.GetXXLBDMCellValue(411, item["$j2_2f[1,1]$"]);
                 jiaofei += item.GetXXLBDMCellValue(413, item["$j2_2f[1,1]$"]);

@@ -1551,18 +1551,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             this.Adjust(this["$j2_3[109,6]$"], this["$j2_3[83,6]$"], this["$j2_3[109,7]$"], this["$j2_3[83,7]$"], string.Empty);
 
-            // Row 109's splits pass row 108 as the Max argument, while its Adjust calls pass row
-            // 83.
-            this.SplitCellWithMax(this["$j2_3[109,5]$"], this["$j2_3[108,5]$"]);
+            this.SplitCellWithMax(this["$j2_3[109,5]$"], this["$j2_3[83,5]$"]);
 
-            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,4]$"], this["$j2_3[109,5]$"], this["$j2_3[108,4]$"]);
+            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,4]$"], this["$j2_3[109,5]$"], this["$j2_3[83,4]$"]);
             this.Adjust(this["$j2_3[109,4]$"], this["$j2_3[83,4]$"], this["$j2_3[109,5]$"], this["$j2_3[83,5]$"], string.Empty);
-            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,3]$"], this["$j2_3[109,4]$"], this["$j2_3[108,3]$"]);
+            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,3]$"], this["$j2_3[109,4]$"], this["$j2_3[83,3]$"]);
             this.Adjust(this["$j2_3[109,3]$"], this["$j2_3[83,3]$"], this["$j2_3[109,4]$"], this["$j2_3[83,4]$"], this["$j2_3[109,5]$"]);
-            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,2]$"], this["$j2_3[109,3]$"], this["$j2_3[108,2]$"]);
+            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,2]$"], this["$j2_3[109,3]$"], this["$j2_3[83,2]$"]);
             this.Adjust(this["$j2_3[109,2]$"], this["$j2_3[83,2]$"], this["$j2_3[109,3]$"], this["$j2_3[83,3]$"], this["$j2_3[109,4]$"]);
             AddExecutorsValue("$j2_3[109,2]$", "$j2_3f[104,1]$", executor);
-            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,1]$"], this["$j2_3[109,2]$"], this["$j2_3[108,1]$"]);
+            this.SpliteCellWithQiZhongAndMax(this["$j2_3[109,1]$"], this["$j2_3[109,2]$"], this["$j2_3[83,1]$"]);
             this.Adjust(this["$j2_3[109,1]$"], this["$j2_3[83,1]$"], this["$j2_3[109,2]$"], this["$j2_3[83,2]$"], this["$j2_3[109,3]$"]);
             RemoveExecutorsValue("$j2_3[109,2]$", "$j2_3f[104,1]$", executor);
 

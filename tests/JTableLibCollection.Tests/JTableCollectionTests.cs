@@ -84,6 +84,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
         {
             var reporter = TestData.Reporter(sign, firstTable, "j2_2", "j2_1c");
             reporter.Tables[0].JGSCell = "j_sl_jgs";
+            reporter.Tables[1].JGSCell = "j_sl_jgs";
             reporter.Tables[0].ChildSign = "j2_1c";
             reporter.Tables[2].IsGJCF = true;
             return reporter;
@@ -101,8 +102,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
             Assert.Equal(new short[] { 414, 414, 413, 413, 61, 61 }, items.Select(item => item.zxxcfxxlb));
             Assert.All(items, item => Assert.True(item.ReadOnly));
             Assert.Equal("初级中学-413", items[2].XXLB);
-            // Only the first table of the first part the user fills in gets the JGS.
-            Assert.Equal(new long[] { 0, 0, 7, 0, 0, 0 }, items.Select(item => item.JGS));
+            // Only the tables with a JGS cell of the first part the user fills in get the JGS.
+            Assert.Equal(new long[] { 0, 0, 7, 7, 0, 0 }, items.Select(item => item.JGS));
             var child = items[4].Child;
             Assert.True(items[4].IsGJCFParent);
             Assert.Equal("j2_1c", child.Sign);

@@ -36,8 +36,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
         }
 
         /// <summary>
-        /// A 415 school's executor over one cell "x" of 3000, with 100, 120 and 132 students, whose
-        /// stored split under "f" is the given zero pattern.
+        /// A 415 school's executor over a cell "x" of 3000 and cells "c", "m" and "cm" of 0, with
+        /// 100, 120 and 132 students, whose stored split under "f" is the given zero pattern.
         /// </summary>
         JTableZXXCFAutoExecutorJ2_7 Executor(params long[] pattern)
         {
@@ -45,7 +45,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
             setting.SettingValues.Add("f", pattern);
             JTableZXXCFAutoExecutor.Setting = setting;
             JTableZXXCFAutoExecutor.NPJXSS = new Dictionary<int, double>() { { 411, 100 }, { 413, 120 }, { 61, 132 } };
-            var columns = new[] { "x" };
+            var columns = new[] { "x", "c", "m", "cm" };
             var source = TestData.Table("j2_7", 415, columns);
             source.Rows[0]["x"] = 3000L;
             this.executor.SourceTable = source;
@@ -84,6 +84,41 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
             Assert.Equal(new long[] { 1000, 2000, 0 }, untrimmed.GetChildValue("x"));
         }
 
+        [Fact]
+        public void SplitCellWithQiZhongAndChildren_ParentBelowItsMinimumTakesOthersSlackAndKeepsTotal()
+        {
+            var split = Executor(5, 5, 5);
+            // The parts of 1000 sit 10 and 5 above their minimums and 30 below in 61.
+            foreach (var minimum in new[] { Tuple.Create(411, 990L), Tuple.Create(413, 995L), Tuple.Create(61, 1030L) })
+            {
+                split.ChildTables[minimum.Item1].Rows[0]["m"] = minimum.Item2;
+            }
+
+            split.SplitCellWithQiZhongAndChildren("x", new[] { "c" }, "m", "cm");
+
+            Assert.Equal(new long[] { 990, 995, 1015 }, split.GetChildValue("x"));
+        }
+
+        [Fact]
+        public void J2_2_SplitWithoutJ2_2fSplitsTheGrandTotal()
+        {
+            JTableZXXCFAutoExecutor.Setting = TestData.Setting(414);
+            JTableZXXCFAutoExecutor.NPJXSS = new Dictionary<int, double>() { { 411, 0 }, { 413, 120 }, { 61, 132 } };
+            JTableZXXCFAutoExecutor.NPJSBJDXSS = JTableZXXCFAutoExecutor.NPJXSS;
+            JTableZXXCFAutoExecutor.NPJJSXS = JTableZXXCFAutoExecutor.NPJXSS;
+            var datas = TestData.AutoTables(414, 413, 61);
+            var j2_2 = new JTableZXXCFAutoExecutorJ2_2();
+            j2_2.SetMapping(TestData.AutoMappings().Single(mapping => mapping.Sign == "j2_2"));
+            j2_2.SourceTable = TestData.Find(datas, "j2_2", 414);
+            j2_2.ChildTables = new Dictionary<int, DataTable>() { { 413, TestData.Find(datas, "j2_2", 413) }, { 61, TestData.Find(datas, "j2_2", 61) } };
+            j2_2.SourceTable.Rows[0]["c1_1"] = 500L;
+            j2_2.SourceTable.Rows[0]["c14_1"] = 500L;
+
+            j2_2.Split(null);
+
+            Assert.Equal(500L, TestData.Parts(datas, "j2_2", "c1_1").Sum());
+        }
+
         static DataTable Rows(params object[][] rows)
         {
             var table = new DataTable("j2_7");
@@ -116,6 +151,21 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
 
             Assert.Equal(new long[] { 30, 10, 10, 10, 22, 22, 0 }, table.Rows.Cast<DataRow>().Select(row => (long)row["j_sl_nmltxry"]).ToArray());
             Assert.Equal(5, changed.Count);
+        }
+
+        [Fact]
+        public void ReSplite_j_sl_nmltxry_SchoolLackingAPartLeavesTheSchoolBeforeAlone()
+        {
+            var table = Rows(
+                new object[] { "A", "412", 22L, 0L, 0L, 0L, 0L },
+                new object[] { "A", "411", 0L, 0L, 0L, 500L, 500L },
+                new object[] { "A", "413", 0L, 0L, 0L, 600L, 600L },
+                // A 412 school without its 413 row.
+                new object[] { "C", "412", 44L, 0L, 0L, 0L, 0L },
+                new object[] { "C", "411", 0L, 0L, 0L, 500L, 500L });
+
+            Assert.ThrowsAny<Exception>(() => new JTableZXXCFAuto().ReSplite_j_sl_nmltxry(table));
+            Assert.Equal(11L, table.Rows[2]["j_sl_nmltxry"]);
         }
 
         [Fact]

@@ -18,12 +18,23 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
         {
             var datas = TestData.AutoTables(414, 413, 61);
             TestData.FillAgreeingTotals(datas, 414, 0);
+            // With 30 junior students the one retiree of j2_3 goes to part 61; part 413 keeps its
+            // retirees of j2_1 all the same.
+            var j2_1 = TestData.Find(datas, "j2_1", 414).Rows[0];
+            foreach (var cell in new[] { Tuple.Create("j_sl_nccz", 30L), Tuple.Create("j_sl_nmcz", 30L), Tuple.Create("j_sl_ncxss", 162L), Tuple.Create("j_sl_nmxss", 162L), Tuple.Create("c7_1", 9L) })
+            {
+                j2_1[cell.Item1] = cell.Item2;
+            }
+            foreach (var column in new[] { "c19_1", "c19_2", "c19_6" })
+            {
+                TestData.Find(datas, "j2_3", 414).Rows[0][column] = 1L;
+            }
             var dataState = new ModelJTableDataState() { ZXXCFMode = ZXXCFMode.Auto };
 
             var result = new JTableCollection().Spliter(reporter, TestData.Setting(414), dataState, TestData.AutoMappings(), datas);
 
             Assert.True(result);
-            foreach (var cell in new[] { Tuple.Create("j2_1", "c40_1", 1000L), Tuple.Create("j2_4", "c5_1", 700L), Tuple.Create("j2_6", "c5_3", 1000L), Tuple.Create("j2_7", "c3_1", 500L) })
+            foreach (var cell in new[] { Tuple.Create("j2_1", "c40_1", 1000L), Tuple.Create("j2_1", "c7_1", 9L), Tuple.Create("j2_4", "c5_1", 700L), Tuple.Create("j2_6", "c5_3", 1000L), Tuple.Create("j2_7", "c3_1", 500L) })
             {
                 var parts = TestData.Parts(datas, cell.Item1, cell.Item2);
                 Assert.Equal(0L, parts[0]);
@@ -92,6 +103,40 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection.Tests
 
             Assert.True(new JTableCollection().Spliter(reporter, TestData.Setting(415), new ModelJTableDataState() { ZXXCFMode = ZXXCFMode.Auto }, TestData.AutoMappings(), datas));
             Assert.Equal(8L, TestData.Parts(datas, "j2_3", "c83_6").Sum());
+        }
+
+        [Fact]
+        public void Spliter_415_KeepsJ2_3Row109WithinRow83()
+        {
+            var datas = TestData.AutoTables(415, 411, 413, 61);
+            TestData.FillAgreeingTotals(datas, 415, 100);
+            var j2_3 = TestData.Find(datas, "j2_3", 415).Rows[0];
+            var rows = new Dictionary<int, long[]>()
+            {
+                { 83, new long[] { 4, 4, 3, 3, 1, 1, 0 } },
+                { 108, new long[] { 5, 5, 5, 5, 0, 0, 0 } },
+                { 109, new long[] { 3, 3, 3, 3, 0, 0, 0 } }
+            };
+            for (int column = 1; column <= 7; column++)
+            {
+                foreach (var row in rows)
+                {
+                    j2_3["c" + row.Key + "_" + column] = row.Value[column - 1];
+                }
+                j2_3["c98_" + column] = rows[108][column - 1];
+                foreach (var row in new[] { 82, 72, 2, 1 })
+                {
+                    j2_3["c" + row + "_" + column] = (long)j2_3["c" + row + "_" + column] + 3 * rows[83][column - 1] + rows[108][column - 1];
+                }
+            }
+
+            new JTableCollection().Spliter(reporter, TestData.Setting(415), new ModelJTableDataState() { ZXXCFMode = ZXXCFMode.Auto }, TestData.AutoMappings(), datas);
+
+            for (int column = 1; column <= 7; column++)
+            {
+                var row83 = TestData.Parts(datas, "j2_3", "c83_" + column);
+                Assert.All(TestData.Parts(datas, "j2_3", "c109_" + column).Select((part, i) => part <= row83[i]), Assert.True);
+            }
         }
 
         [Fact]
