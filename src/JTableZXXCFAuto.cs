@@ -33,7 +33,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         {
             // Only the automatic split mode is handled here. Any other mode is rejected before any
             // shared executor state is touched.
-            if (dataState.ZXXCFMode != (short)ZXXCFMode.Auto)
+            if (dataState.ZXXCFMode != ZXXCFMode.Auto)
             {
                 throw new ArgumentException("不是自动拆分");
             }
@@ -655,15 +655,14 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             DataRow SplitedRow61xiaoxue, List<DataRow> resultTb)
         {
             // A null or empty j_sl_nmltxry converts to 0 here, and the group is skipped untouched.
-            long nm_temp_all = SystemTypeConverter.ConvertTypeDefault<long>(PreSpliteRow["j_sl_nmltxry"]);
+            long nm_all = SystemTypeConverter.ConvertTypeDefault<long>(PreSpliteRow["j_sl_nmltxry"]);
             //如果 总数为0 则不再拆分了
-            if (nm_temp_all == 0)
+            if (nm_all == 0)
             {
                 return;
             }
             JTableZXXCFAutoExecutorJ2_1 executor_j_7 = new JTableZXXCFAutoExecutorJ2_1();
             Dictionary<int, double> xxss = GetspiltNPJXSS(PreSpliteRow, plitedRow411gaozhong, SplitedRow413chuzhong, SplitedRow61xiaoxue);
-            long nm_all = SystemTypeConverter.ConvertTypeDefault<long>(PreSpliteRow["j_sl_nmltxry"]);
             short schoolType = SystemTypeConverter.ConvertTypeDefault<short>(PreSpliteRow["zxxcfxxlb"]);
 
             // The retiree total is split by the per-part student ratios. j7s is indexed 0=411,

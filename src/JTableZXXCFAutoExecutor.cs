@@ -857,7 +857,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         private long[] CalcNumber(long[] loc, long[] number)
         {
             var longFields = new long[3];
-            var temp = (long)0;
+            long temp = 0;
 
             // loc holds the per-type values stored earlier in settings. A zero marks a school type
             // that must receive nothing. With two or more zeros, each nonzero position gets the

@@ -49,10 +49,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             }
                             else
                             {
-                                long sourcePrimary = purePrimaryHouseCost;
                                 long sourcePrimaryEnglish = GetSourceCellValue(this["$j2_2[29,1]$"]);
                                 // Without a waiver, the cell is split by the NPJJSXS ratios.
-                                long[] pirmaryValue = ValueSplit(true, sourcePrimary, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                                long[] pirmaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
                                 SetChildValue(this["$j2_2[13,1]$"], pirmaryValue);
                                 long[] pirmaryEnglishValue = ValueSplit(true, sourcePrimaryEnglish, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
                                 SetChildValue(this["$j2_2[29,1]$"], pirmaryEnglishValue);
@@ -166,9 +165,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            long sourcePrimary = purePrimaryHouseCost;
                             long sourcePrimaryEnglish = GetSourceCellValue(this["$j2_2[29,1]$"]);
-                            long[] pirmaryValue = ValueSplit(true, sourcePrimary, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                            long[] pirmaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
                             SetChildValue(this["$j2_2[13,1]$"], pirmaryValue);
                             long[] pirmaryEnglishValue = ValueSplit(true, sourcePrimaryEnglish, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
                             SetChildValue(this["$j2_2[29,1]$"], pirmaryEnglishValue);
@@ -362,13 +360,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             }
             if (ExtendGaoZhongHasJiSuShengGongYongJingfei)
             {
-                long defaultLongValue = 0;
                 double huaFenBiLi = NPJJSXS[411];
                 double yusuanhuafen = NPJJSXS[413];
                 double caigouhuafen = NPJJSXS[61];
-                long jiaofeizhusu = defaultLongValue,
-                                gzxs = defaultLongValue,
-                                fmgcgzgmfyj = defaultLongValue;
+                long jiaofeizhusu = 0,
+                                gzxs = 0,
+                                fmgcgzgmfyj = 0;
                 if (huaFenBiLi != 0)
                 {
                     // Splits the boarding-student operating funds three ways, with the 411 share
@@ -390,9 +387,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             }
             else
             {
-                long defaultLongValue = 0;
-                long gzxs = defaultLongValue,
-                    fmgcgzgmfyj = defaultLongValue;
+                long gzxs = 0,
+                    fmgcgzgmfyj = 0;
                 double yusuanhuafen = NPJJSXS[413];
                 double caigouhuafen = NPJJSXS[61];
                 if (yusuanhuafen != 0)

@@ -74,7 +74,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // The category codes to look for depend on the setting's school category; the entry
             // whose code equals that category is the parent, and every other entry is a child.
-            int[] zxxcfs = JTableZXXCFHelper.xxlbdmcf[(int)setting.XXLBDM];
+            int[] zxxcfs = JTableZXXCFHelper.xxlbdmcf[setting.XXLBDM];
             string tableName = string.Empty;
             for (int i = 0; i < tableNames.Count; i++)
             {
@@ -104,7 +104,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             {
                                 if (zxxcfs[k] == setting.XXLBDM)
                                 {
-                                    if (dataState.ZXXCFMode == (int)ZXXCFMode.Auto)
+                                    if (dataState.ZXXCFMode == ZXXCFMode.Auto)
                                     {
                                         // In automatic mode the parent is a copy, so filling it
                                         // leaves the submitted table untouched; Copy does not keep
@@ -112,7 +112,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                         parentData = findedData.Copy();
                                         parentData.TableName = findedData.TableName;
                                     }
-                                    else if (dataState.ZXXCFMode == (int)ZXXCFMode.Manual)
+                                    else if (dataState.ZXXCFMode == ZXXCFMode.Manual)
                                     {
                                         // In manual mode the submitted table itself becomes the
                                         // parent, and filling it changes the caller's data in

@@ -22,7 +22,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         {
             // Only manual mode is accepted, because Prepare then hands back the submitted parent
             // tables themselves, which are what this method fills.
-            if (dataState.ZXXCFMode != (int)ZXXCFMode.Manual)
+            if (dataState.ZXXCFMode != ZXXCFMode.Manual)
             {
                 throw new ArgumentException("不是手动拆分");
             }
@@ -33,14 +33,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             foreach (GenericKV<DataTable, Dictionary<int, DataTable>> item in tableses)
             {
-                JTableSetting tempSetting = setting;
-                ModelJTableDataState tempDataState = dataState;
-                List<ModelJTableMapping> tempMappings = mappings;
-
                 // The mapping is found by the parent's table name, so the parent must not be null
                 // and a mapping with a matching name must exist; otherwise the name or sign lookup
                 // throws.
-                SumChild(tempSetting, tempDataState, tempMappings.Find(itor=>string.Compare(itor.DataTableName,item.Key1.TableName,true)==0), item.Key1, item.Key2);
+                SumChild(setting, dataState, mappings.Find(itor=>string.Compare(itor.DataTableName,item.Key1.TableName,true)==0), item.Key1, item.Key2);
             }
         }
 
@@ -233,8 +229,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                             // Every other data cell is the plain sum of the
                                             // children's row-0 values; with no children the parent
                                             // gets 0.
-                                            long par = childTables.Sum(itor => itor.Value.Achieve<long>(0, item.DataColumnName));
-                                            targetTable.SetRow(0, item.DataColumnName, par);
+                                            targetTable.SetRow(0, item.DataColumnName, childTables.Sum(itor => itor.Value.Achieve<long>(0, item.DataColumnName)));
                                         }
                                         break;
                                 }
