@@ -86,7 +86,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <summary>
         /// Sign of the table that JB expands by affiliation.
         /// </summary>
-        static readonly string jb1 = "jb";
+        static readonly string jbSign = "jb";
         /// <summary>
         /// Builds the ordered list of tables a unit must fill in for the given reporter type. An
         /// unlisted reporter Sign returns an empty collection. Every entry starts as a CopyTo of
@@ -528,7 +528,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             {
                                 // The table whose Sign is "jb" expands into one or more entries
                                 // through JB. Every other table becomes a single entry.
-                                if (table.Sign == jb1)
+                                if (table.Sign == jbSign)
                                 {
                                     items.AddRange(JB(setting, table));
                                 }
@@ -1019,7 +1019,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             table = list[i];
                             if (!table.IsGJCF)
                             {
-                                if (table.Sign == jb1)
+                                if (table.Sign == jbSign)
                                 {
                                     items.AddRange(JB(setting, table));
                                 }

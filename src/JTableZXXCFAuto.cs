@@ -182,10 +182,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             //拆分省统发页
             List<JTableZXXCFAutoExecutor> j2_2fExecutors = new List<JTableZXXCFAutoExecutor>();
             List<GenericKV<DataTable, Dictionary<int, DataTable>>> j2_2fKVs = kvs.FindAll(itor => itor.Key1.TableName == "j2_2f");
-            foreach (GenericKV<DataTable, Dictionary<int, DataTable>> foo in j2_2fKVs)
+            foreach (GenericKV<DataTable, Dictionary<int, DataTable>> j2_2fKV in j2_2fKVs)
             {
                 JTableZXXCFAutoExecutorJ2_2f j2_2fExecutor = new JTableZXXCFAutoExecutorJ2_2f();
-                Init(j2_2fExecutor, foo);
+                Init(j2_2fExecutor, j2_2fKV);
                 Execute(j2_2fExecutor);
                 j2_2fExecutors.Add(j2_2fExecutor);
             }
@@ -211,10 +211,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             List<JTableZXXCFAutoExecutor> j2_3fExecutors = new List<JTableZXXCFAutoExecutor>();
             List<GenericKV<DataTable, Dictionary<int, DataTable>>> j2_3fKVs = kvs.FindAll(itor => itor.Key1.TableName == "j2_3f");
-            foreach (GenericKV<DataTable, Dictionary<int, DataTable>> foo in j2_3fKVs)
+            foreach (GenericKV<DataTable, Dictionary<int, DataTable>> j2_3fKV in j2_3fKVs)
             {
                 JTableZXXCFAutoExecutorJ2_3f j2_3fExecutor = new JTableZXXCFAutoExecutorJ2_3f();
-                Init(j2_3fExecutor, foo);
+                Init(j2_3fExecutor, j2_3fKV);
                 // j2_3f executors are only initialised at this point. Their source cells must be
                 // read for the senior-high questions before Execute changes their child tables.
                 j2_3fExecutors.Add(j2_3fExecutor);
@@ -358,12 +358,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             obj["gzjssgyjfv"] = JTableZXXCFAutoExecutor.ExtendGaoZhongHasJiSuShengGongyongJingfeiValue;
             // The JSON is saved with newlines and spaces removed. Those spaces include any spaces
             // inside string values, though every value here is a bool or a number.
-            string st1 = obj.ToString();
-            if (!String.IsNullOrEmpty(st1))
+            string extendJson = obj.ToString();
+            if (!String.IsNullOrEmpty(extendJson))
             {
-                st1 = st1.Replace("\n", "").Replace("\r", "").Replace(" ", "");
+                extendJson = extendJson.Replace("\n", "").Replace("\r", "").Replace(" ", "");
             }
-            dataState.ZXXCFExtend = st1;
+            dataState.ZXXCFExtend = extendJson;
             // The answers are saved even when totals do not balance. Only the log level differs:
             // an error with the detail list, or info when the split balanced.
             if (CheckExceptions.Count > 0)
@@ -522,36 +522,36 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // When j2_3 has nothing in rows 19/20 for part 413, that part's j2_1 [7,1] retiree
             // count moves up into 411 and part 413 is set to 0. A 414 school has no 411 part, so
             // its 413 count stays.
-            long j2_3_j_gzhscu = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_3Executor["$j2_3[19,1]$"]);
-            long j2_3_j_cuptxx = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_3Executor["$j2_3[20,1]$"]);
-            long j2_1_j_txzy = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_1Executor["$j2_1[7,1]$"]);
-            long j2_1_j_cuptxx = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_1Executor["$j2_1[7,1]$"]);
-            long j2_1_j_gzhscu = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"]);
-            if (j2_3_j_gzhscu == 0 && j2_3_j_cuptxx == 0 && setting.XXLBDM != JTableCommonCollection.XXLBDM_414)
+            long j2_3_row19_413 = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_3Executor["$j2_3[19,1]$"]);
+            long j2_3_row20_413 = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_3Executor["$j2_3[20,1]$"]);
+            long j2_1_ltxry_61 = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_1Executor["$j2_1[7,1]$"]);
+            long j2_1_ltxry_413 = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_1Executor["$j2_1[7,1]$"]);
+            long j2_1_ltxry_411 = j2_1Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"]);
+            if (j2_3_row19_413 == 0 && j2_3_row20_413 == 0 && setting.XXLBDM != JTableCommonCollection.XXLBDM_414)
             {
-                j2_1_j_gzhscu = j2_1_j_cuptxx + j2_1_j_gzhscu;//上移
-                j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"], j2_1_j_gzhscu);
+                j2_1_ltxry_411 = j2_1_ltxry_413 + j2_1_ltxry_411;//上移
+                j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"], j2_1_ltxry_411);
                 j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_1Executor["$j2_1[7,1]$"], 0);
             }
 
-            long j2_3_j_5hj = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_3Executor["$j2_3[19,1]$"]);
-            long j2_3_j_4hj = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_3Executor["$j2_3[20,1]$"]);
+            long j2_3_row19_61 = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_3Executor["$j2_3[19,1]$"]);
+            long j2_3_row20_61 = j2_3Executor.GetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_3Executor["$j2_3[20,1]$"]);
             // When part 61 has nothing in rows 19/20, its j2_1 count is cleared. For 415 it is
-            // added to 411; for 414 it is added to 413; for 412 it is dropped. j2_1_j_gzhscu may
+            // added to 411; for 414 it is added to 413; for 412 it is dropped. j2_1_ltxry_411 may
             // already include the moved 413 share.
-            if (j2_3_j_5hj == 0 && j2_3_j_4hj == 0)
+            if (j2_3_row19_61 == 0 && j2_3_row20_61 == 0)
             {
                 j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_61, j2_1Executor["$j2_1[7,1]$"], 0);
                 switch (setting.XXLBDM)
                 {
                     case JTableCommonCollection.XXLBDM_415:
-                        j2_1_j_gzhscu += j2_1_j_txzy;
-                        j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"], j2_1_j_gzhscu);
+                        j2_1_ltxry_411 += j2_1_ltxry_61;
+                        j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_411, j2_1Executor["$j2_1[7,1]$"], j2_1_ltxry_411);
                         break;
 
                     case JTableCommonCollection.XXLBDM_414:
-                        j2_1_j_cuptxx += j2_1_j_txzy;
-                        j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_1Executor["$j2_1[7,1]$"], j2_1_j_cuptxx);
+                        j2_1_ltxry_413 += j2_1_ltxry_61;
+                        j2_1Executor.SetXXLBDMCellValue(JTableCommonCollection.XXLBDM_413, j2_1Executor["$j2_1[7,1]$"], j2_1_ltxry_413);
                         break;
                 }
             }
@@ -651,7 +651,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
         }
 
-        void Handle(DataRow PreSpliteRow, DataRow plitedRow411gaozhong, DataRow SplitedRow413chuzhong,
+        void Handle(DataRow PreSpliteRow, DataRow SplitedRow411gaozhong, DataRow SplitedRow413chuzhong,
             DataRow SplitedRow61xiaoxue, List<DataRow> resultTb)
         {
             // A null or empty j_sl_nmltxry converts to 0 here, and the group is skipped untouched.
@@ -662,7 +662,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 return;
             }
             JTableZXXCFAutoExecutorJ2_1 executor_j_7 = new JTableZXXCFAutoExecutorJ2_1();
-            Dictionary<int, double> xxss = GetspiltNPJXSS(PreSpliteRow, plitedRow411gaozhong, SplitedRow413chuzhong, SplitedRow61xiaoxue);
+            Dictionary<int, double> xxss = GetSplitNPJXSS(PreSpliteRow, SplitedRow411gaozhong, SplitedRow413chuzhong, SplitedRow61xiaoxue);
             short schoolType = SystemTypeConverter.ConvertTypeDefault<short>(PreSpliteRow["zxxcfxxlb"]);
 
             // The retiree total is split by the per-part student ratios. j7s is indexed 0=411,
@@ -679,10 +679,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                  );
             long plchxsf_all = SystemTypeConverter.ConvertTypeDefault<long>(PreSpliteRow["j_hj_lxf"]);
             long plxxxsf_all = SystemTypeConverter.ConvertTypeDefault<long>(PreSpliteRow["j_hj_txf"]);
-            // Although named _411, these read the 413 (junior-high) row, and the checks below
-            // treat them as the 413 part.
-            long plchxsf_411 = SplitedRow413chuzhong == null ? 0 : SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow413chuzhong["j_hj_lxf"]);
-            long plxxxsf_411 = SplitedRow413chuzhong == null ? 0 : SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow413chuzhong["j_hj_txf"]);
+            long plchxsf_413 = SplitedRow413chuzhong == null ? 0 : SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow413chuzhong["j_hj_lxf"]);
+            long plxxxsf_413 = SplitedRow413chuzhong == null ? 0 : SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow413chuzhong["j_hj_txf"]);
             long plchxsf_61 = SplitedRow61xiaoxue == null ? 0 : SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow61xiaoxue["j_hj_lxf"]);
             long plxxxsf_61 = SplitedRow61xiaoxue == null ? 0 : SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow61xiaoxue["j_hj_txf"]);
             bool preNoXSF = false;
@@ -699,7 +697,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 case JTableCommonCollection.XXLBDMCode_415:
                     if (preNoXSF)
                     {
-                        plitedRow411gaozhong["j_sl_nmltxry"] = j7s[0];
+                        SplitedRow411gaozhong["j_sl_nmltxry"] = j7s[0];
                         SplitedRow413chuzhong["j_sl_nmltxry"] = j7s[1];
                         SplitedRow61xiaoxue["j_sl_nmltxry"] = j7s[2];
                         IsModify = true;
@@ -709,20 +707,20 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
                         SplitedRow413chuzhong["j_sl_nmltxry"] = j7s[1];
                         SplitedRow61xiaoxue["j_sl_nmltxry"] = j7s[2];
-                        plitedRow411gaozhong["j_sl_nmltxry"] = j7s[0];
+                        SplitedRow411gaozhong["j_sl_nmltxry"] = j7s[0];
                         // Example: j7s {3,2,1} with no fees on 413 gives 413=0 and 411=5. If 61
                         // also has no fees, 411 becomes 6 and 61 becomes 0.
-                        if (plchxsf_411 == 0 && plxxxsf_411 == 0 && j7s[1] > 0)
+                        if (plchxsf_413 == 0 && plxxxsf_413 == 0 && j7s[1] > 0)
                         {
                             SplitedRow413chuzhong["j_sl_nmltxry"] = 0;
                             SplitedRow61xiaoxue["j_sl_nmltxry"] = j7s[2];
-                            plitedRow411gaozhong["j_sl_nmltxry"] = j7s[0] + j7s[1];
+                            SplitedRow411gaozhong["j_sl_nmltxry"] = j7s[0] + j7s[1];
                             IsModify = true;
                         }
                         if (plchxsf_61 == 0 && plxxxsf_61 == 0 && j7s[2] > 0)
                         {
                             SplitedRow61xiaoxue["j_sl_nmltxry"] = 0;
-                            plitedRow411gaozhong["j_sl_nmltxry"] = SystemTypeConverter.ConvertTypeDefault<long>(plitedRow411gaozhong["j_sl_nmltxry"]) + j7s[2];
+                            SplitedRow411gaozhong["j_sl_nmltxry"] = SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow411gaozhong["j_sl_nmltxry"]) + j7s[2];
                             IsModify = true;
                         }
                     }
@@ -730,7 +728,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     {
                         resultTb.Add(SplitedRow413chuzhong);
                         resultTb.Add(SplitedRow61xiaoxue);
-                        resultTb.Add(plitedRow411gaozhong);
+                        resultTb.Add(SplitedRow411gaozhong);
                     }
                     break;
                 case JTableCommonCollection.XXLBDMCode_414:
@@ -760,23 +758,23 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 case JTableCommonCollection.XXLBDMCode_412:
                     if (preNoXSF)
                     {
-                        plitedRow411gaozhong["j_sl_nmltxry"] = j7s[0];
+                        SplitedRow411gaozhong["j_sl_nmltxry"] = j7s[0];
                         SplitedRow413chuzhong["j_sl_nmltxry"] = j7s[1];
                         IsModify = true;
                     }
                     else
                     {
-                        if (plchxsf_411 == 0 && plxxxsf_411 == 0 && j7s[1] > 0)
+                        if (plchxsf_413 == 0 && plxxxsf_413 == 0 && j7s[1] > 0)
                         {
                             SplitedRow413chuzhong["j_sl_nmltxry"] = 0;
-                            plitedRow411gaozhong["j_sl_nmltxry"] = PreSpliteRow["j_sl_nmltxry"];
+                            SplitedRow411gaozhong["j_sl_nmltxry"] = PreSpliteRow["j_sl_nmltxry"];
                             IsModify = true;
                         }
                     }
                     if (IsModify)
                     {
                         resultTb.Add(SplitedRow413chuzhong);
-                        resultTb.Add(plitedRow411gaozhong);
+                        resultTb.Add(SplitedRow411gaozhong);
                     }
                     break;
                 default:
@@ -787,8 +785,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// Builds the per-part student ratios for one group. The part missing from the school type
         /// gets ratio 0, so ValueSplit allots it nothing.
         /// </summary>
-        Dictionary<int, double> GetspiltNPJXSS(DataRow PreSpliteRow,
-            DataRow plitedRow411gaozhong, DataRow SplitedRow413chuzhong,
+        Dictionary<int, double> GetSplitNPJXSS(DataRow PreSpliteRow,
+            DataRow SplitedRow411gaozhong, DataRow SplitedRow413chuzhong,
             DataRow SplitedRow61xiaoxue)
         {
             Dictionary<int, double> xxlb_xxss = new Dictionary<int, double>();
@@ -798,8 +796,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {
                 case JTableCommonCollection.XXLBDMCode_415:
                     //高中、初中、和小学都有的话
-                    pre = SystemTypeConverter.ConvertTypeDefault<long>(plitedRow411gaozhong["j_sl_ncxss"]);
-                    cur = SystemTypeConverter.ConvertTypeDefault<long>(plitedRow411gaozhong["j_sl_nmxss"]);
+                    pre = SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow411gaozhong["j_sl_ncxss"]);
+                    cur = SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow411gaozhong["j_sl_nmxss"]);
                     xxlb_xxss.Add(JTableCommonCollection.XXLBDM_411, CalculateXXS(pre, cur));
 
                     pre = SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow413chuzhong["j_sl_ncxss"]);
@@ -822,8 +820,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     xxlb_xxss.Add(JTableCommonCollection.XXLBDM_411, 0);
                     break;
                 case JTableCommonCollection.XXLBDMCode_412:
-                    pre = SystemTypeConverter.ConvertTypeDefault<long>(plitedRow411gaozhong["j_sl_ncxss"]);
-                    cur = SystemTypeConverter.ConvertTypeDefault<long>(plitedRow411gaozhong["j_sl_nmxss"]);
+                    pre = SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow411gaozhong["j_sl_ncxss"]);
+                    cur = SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow411gaozhong["j_sl_nmxss"]);
                     xxlb_xxss.Add(JTableCommonCollection.XXLBDM_411, CalculateXXS(pre, cur));
 
                     pre = SystemTypeConverter.ConvertTypeDefault<long>(SplitedRow413chuzhong["j_sl_ncxss"]);

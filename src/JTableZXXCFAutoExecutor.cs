@@ -313,16 +313,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// </summary>
         /// <param name="ignoreFree">如果是免费数据，没有考虑职高班</param>
         /// <param name="strDQDM">地区代码</param>
-        /// <param name="strLSGXDM">隶属关系代码</param>
+        /// <param name="lsgxdm">隶属关系代码</param>
         /// <param name="xxlbdm">学校类别代码</param>
         /// <param name="lgAllMoney">值</param>
         /// <param name="GaoZhongStuNum">学校高中学生数</param>
         /// <param name="ChuZhongStuNum">初中学生数</param>
         /// <param name="XiaoXueStuNum">小学学生数</param>
         /// <returns></returns>
-        public long[] ValueSplit(bool ignoreFree, string strDQDM, short strLSGXDM, short xxlbdm, long lgAllMoney, double GaoZhongStuNum, double ChuZhongStuNum, double XiaoXueStuNum)
+        public long[] ValueSplit(bool ignoreFree, string strDQDM, short lsgxdm, short xxlbdm, long lgAllMoney, double GaoZhongStuNum, double ChuZhongStuNum, double XiaoXueStuNum)
         {
-            long lgWanZhongMoney = 0;
+            long lgGaoZhongMoney = 0;
             long lgChuZhongMoney = 0;
             long lgXiaoXueMoney = 0;
 
@@ -331,7 +331,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             bool blnForFree = false;
             if(!ignoreFree)
             {
-                blnForFree = this.CheckForFreeMoney(strDQDM, strLSGXDM);
+                blnForFree = this.CheckForFreeMoney(strDQDM, lsgxdm);
             }
 
             // Only school types 412, 414 and 415 are split. Any other type returns {0, 0, 0}, so
@@ -339,19 +339,19 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             switch (xxlbdm)
             {
                 case 412:
-                    this.WanZhongSplit(blnForFree, lgAllMoney, GaoZhongStuNum, ChuZhongStuNum, out lgWanZhongMoney, out lgChuZhongMoney);
+                    this.WanZhongSplit(blnForFree, lgAllMoney, GaoZhongStuNum, ChuZhongStuNum, out lgGaoZhongMoney, out lgChuZhongMoney);
                     break;
                 case 414:
                     this.JiuNianZhiSplit(lgAllMoney, ChuZhongStuNum, XiaoXueStuNum, out lgChuZhongMoney, out lgXiaoXueMoney);
                     break;
                 case 415:
-                    this.ShiErNianZhiSplit(blnForFree, lgAllMoney, GaoZhongStuNum, ChuZhongStuNum, XiaoXueStuNum, out lgWanZhongMoney, out lgChuZhongMoney, out lgXiaoXueMoney);
+                    this.ShiErNianZhiSplit(blnForFree, lgAllMoney, GaoZhongStuNum, ChuZhongStuNum, XiaoXueStuNum, out lgGaoZhongMoney, out lgChuZhongMoney, out lgXiaoXueMoney);
                     break;
                 default:
                     break;
             }
 
-            return new long[3] { lgWanZhongMoney, lgChuZhongMoney, lgXiaoXueMoney };
+            return new long[3] { lgGaoZhongMoney, lgChuZhongMoney, lgXiaoXueMoney };
         }
 
         /// <summary>
@@ -1780,9 +1780,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             }
 
             //各子表的最小值：第0列为父格的最小值，其余各列为各子格的最小值
-            long[,] childrenShoudValueAndDifferent;
+            long[,] childrenMinValue;
 
-            childrenShoudValueAndDifferent = new long[this.ChildTables.Count, 1 + qiZhongOrChildrenCellNames.Length];
+            childrenMinValue = new long[this.ChildTables.Count, 1 + qiZhongOrChildrenCellNames.Length];
 
             //各子表中实际值与最小值之差：第0列为父格，第1列为父格与子格之和的差，其余各列为各子格
             long[,] childrenShoudValue;
@@ -1797,12 +1797,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 long cellValue = this.ChildTables[xxlbdm].Achieve<long>(0, cellName);
                 long childrenValue = childrenValues[xxlbdm];
                 long minCellValue = this.ChildTables[xxlbdm].Achieve<long>(0, minCellName); ;
-                childrenShoudValueAndDifferent[i, 0] = minCellValue;
+                childrenMinValue[i, 0] = minCellValue;
                 childrenShoudValue[i, 0] = cellValue - minCellValue;
                 childrenShoudValue[i, 1] = cellValue - childrenValue;
                 for (int j = 0; j < qiZhongOrChildrenCellNames.Length; j++)
                 {
-                    childrenShoudValueAndDifferent[i, j + 1] = this.ChildTables[xxlbdm].Achieve<long>(0, minQiZhongOrChildrenCellNames[j]);
+                    childrenMinValue[i, j + 1] = this.ChildTables[xxlbdm].Achieve<long>(0, minQiZhongOrChildrenCellNames[j]);
                     childrenShoudValue[i, j + 2] = this.ChildTables[xxlbdm].Achieve<long>(0, qiZhongOrChildrenCellNames[j]) - this.ChildTables[xxlbdm].Achieve<long>(0, minQiZhongOrChildrenCellNames[j]);
                 }
             }
@@ -1815,21 +1815,21 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 // onward are how far each item sits above its own minimum. A negative entry is a
                 // shortfall. Only the first negative column in a row is handled, and only when
                 // that column is 0 or 1.
-                int cun = -1;
+                int negativeColumn = -1;
                 for (int k = 0; k < columnCount; k++)
                 {
                     if (childrenShoudValue[i, k] < 0)
                     {
-                        cun = k;
+                        negativeColumn = k;
                         break;
                     }
                 }
                 // Parent below its minimum. First, pull the shortfall from other rows that have
                 // slack in both column 0 and column 1. This lowers their parent cell without
                 // pushing it under its minimum or under its item sum.
-                if (cun == 0)
+                if (negativeColumn == 0)
                 {
-                    long overLoad = childrenShoudValue[i, cun];
+                    long overLoad = childrenShoudValue[i, negativeColumn];
 
                     int[] another = new int[rowCount - 1];
                     for (int k = 0, j = 0; k < rowCount; k++)
@@ -1854,7 +1854,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         {
                             childrenShoudValue[another[j], 0] -= overLoad2;
                             childrenShoudValue[another[j], 1] -= overLoad2;
-                            childrenShoudValue[i, cun] += overLoad2;
+                            childrenShoudValue[i, negativeColumn] += overLoad2;
                             overLoad += overLoad2;
                         }
                     }
@@ -1863,7 +1863,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     // from other rows into this row along with the parent amount.
                     if (overLoad != 0)
                     {
-                        long forOtherPos = childrenShoudValue[i, cun + 1];
+                        long forOtherPos = childrenShoudValue[i, negativeColumn + 1];
                         if (forOtherPos == 0)
                         {
                             for (int j = 0; j < another.Length; j++)
@@ -1905,13 +1905,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        childrenShoudValue[i, cun] = 0;
-                        childrenShoudValue[i, cun + 1] += -overLoad;
+                        childrenShoudValue[i, negativeColumn] = 0;
+                        childrenShoudValue[i, negativeColumn + 1] += -overLoad;
                     }
                 }
-                else if (cun == 1)
+                else if (negativeColumn == 1)
                 {
-                    long overLoad = childrenShoudValue[i, cun];
+                    long overLoad = childrenShoudValue[i, negativeColumn];
 
                     int[] another = new int[rowCount - 1];
                     for (int k = 0, j = 0; k < rowCount; k++)
@@ -1971,8 +1971,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        childrenShoudValue[i, cun - 1] += -overLoad;
-                        childrenShoudValue[i, cun] = 0;
+                        childrenShoudValue[i, negativeColumn - 1] += -overLoad;
+                        childrenShoudValue[i, negativeColumn] = 0;
                     }
 
                 }
@@ -1984,10 +1984,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {
                 int xxlbdm = xxlbdms[i];
 
-                this.ChildTables[xxlbdm].SetRow(0, cellName, childrenShoudValueAndDifferent[i, 0] + childrenShoudValue[i, 0]);
+                this.ChildTables[xxlbdm].SetRow(0, cellName, childrenMinValue[i, 0] + childrenShoudValue[i, 0]);
                 for (int j = 0; j < qiZhongOrChildrenCellNames.Length; j++)
                 {
-                    this.ChildTables[xxlbdm].SetRow(0, qiZhongOrChildrenCellNames[j], childrenShoudValueAndDifferent[i, j + 1] + childrenShoudValue[i, j + 2]);
+                    this.ChildTables[xxlbdm].SetRow(0, qiZhongOrChildrenCellNames[j], childrenMinValue[i, j + 1] + childrenShoudValue[i, j + 2]);
                 }
             }
         }
@@ -2040,9 +2040,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             }
 
             //各子表的最大值：第0列为父格的最大值，其余各列为各子格的最大值
-            long[,] childrenShoudValueAndDifferent;
+            long[,] childrenMaxValue;
 
-            childrenShoudValueAndDifferent = new long[this.ChildTables.Count, 1 + qiZhongOrChildrenCellNames.Length];
+            childrenMaxValue = new long[this.ChildTables.Count, 1 + qiZhongOrChildrenCellNames.Length];
 
             //各子表中最大值与实际值之差：第0列为父格，第1列为父格与子格之和的差，其余各列为各子格
             long[,] childrenShoudValue;
@@ -2056,12 +2056,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 long cellValue = this.ChildTables[xxlbdm].Achieve<long>(0, cellName);
                 long childrenValue = childrenValues[xxlbdm];
                 long maxCellValue = this.ChildTables[xxlbdm].Achieve<long>(0, maxCellName); ;
-                childrenShoudValueAndDifferent[i, 0] = maxCellValue;
+                childrenMaxValue[i, 0] = maxCellValue;
                 childrenShoudValue[i, 0] = maxCellValue - cellValue;
                 childrenShoudValue[i, 1] = cellValue - childrenValue;
                 for (int j = 0; j < qiZhongOrChildrenCellNames.Length; j++)
                 {
-                    childrenShoudValueAndDifferent[i, j + 1] = this.ChildTables[xxlbdm].Achieve<long>(0, maxQiZhongOrChildrenCellNames[j]);
+                    childrenMaxValue[i, j + 1] = this.ChildTables[xxlbdm].Achieve<long>(0, maxQiZhongOrChildrenCellNames[j]);
                     childrenShoudValue[i, j + 2] = this.ChildTables[xxlbdm].Achieve<long>(0, maxQiZhongOrChildrenCellNames[j]) - this.ChildTables[xxlbdm].Achieve<long>(0, qiZhongOrChildrenCellNames[j]);
                 }
             }
@@ -2072,18 +2072,18 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 // Mirror of the minimum-based balancing. Here column 0 is the maximum minus the
                 // parent (negative means over the maximum), column 1 is the parent minus its item
                 // sum, and columns 2 onward are each item's maximum minus its value.
-                int cun = -1;
+                int negativeColumn = -1;
                 for (int k = 0; k < columnCount; k++)
                 {
                     if (childrenShoudValue[i, k] < 0)
                     {
-                        cun = k;
+                        negativeColumn = k;
                         break;
                     }
                 }
-                if (cun == 0)
+                if (negativeColumn == 0)
                 {
-                    long overLoad = childrenShoudValue[i, cun];
+                    long overLoad = childrenShoudValue[i, negativeColumn];
 
                     int[] another = new int[rowCount - 1];
                     for (int k = 0, j = 0; k < rowCount; k++)
@@ -2159,9 +2159,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             log.Error("SplitCellWithQiZhongAndChildren(string cellName, string minCellName, string[] plusCellNames, string[] minPlusCellNames) 相对于最小值对比列没有调平", new Exception("SplitCellWithQiZhongAndChildren(string cellName, string minCellName, string[] plusCellNames, string[] minPlusCellNames) 相对于最小值对比列没有调平"));
                     }
                 }
-                else if (cun == 1)
+                else if (negativeColumn == 1)
                 {
-                    long overLoad = childrenShoudValue[i, cun];
+                    long overLoad = childrenShoudValue[i, negativeColumn];
 
                     int[] another = new int[rowCount - 1];
                     for (int k = 0, j = 0; k < rowCount; k++)
@@ -2219,8 +2219,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        childrenShoudValue[i, cun - 1] += -overLoad;
-                        childrenShoudValue[i, cun] = 0;
+                        childrenShoudValue[i, negativeColumn - 1] += -overLoad;
+                        childrenShoudValue[i, negativeColumn] = 0;
                     }
 
                 }
@@ -2232,10 +2232,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {
                 int xxlbdm = xxlbdms[i];
 
-                this.ChildTables[xxlbdm].SetRow(0, cellName, childrenShoudValueAndDifferent[i, 0] - childrenShoudValue[i, 0]);
+                this.ChildTables[xxlbdm].SetRow(0, cellName, childrenMaxValue[i, 0] - childrenShoudValue[i, 0]);
                 for (int j = 0; j < qiZhongOrChildrenCellNames.Length; j++)
                 {
-                    this.ChildTables[xxlbdm].SetRow(0, qiZhongOrChildrenCellNames[j], childrenShoudValueAndDifferent[i, j + 1] - childrenShoudValue[i, j + 2]);
+                    this.ChildTables[xxlbdm].SetRow(0, qiZhongOrChildrenCellNames[j], childrenMaxValue[i, j + 1] - childrenShoudValue[i, j + 2]);
                 }
             }
         }

@@ -14,23 +14,23 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// </summary>
         public override void Split(params JTableZXXCFAutoExecutor[] executor)
         {
-            long guocaibia = GetSourceCellValue(this["$j2_1[1,1]$"]);//[1,1]国拨
+            long guoBoValue = GetSourceCellValue(this["$j2_1[1,1]$"]);//[1,1]国拨
 
             switch (Setting.XXLBDM)
             {
                 case 414://事业
                     // A 414 school books the allocation under 413 and clears 61; it has no 411
                     // part.
-                    SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], guocaibia);
+                    SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], guoBoValue);
                     SetXXLBDMCellValue(61, this["$j2_1[1,1]$"], 0);
                     break;
                 case 412://定额（三定）
                     // A 412 school books it under 411 and clears 413; it has no 61 part.
-                    SetXXLBDMCellValue(411, this["$j2_1[1,1]$"], guocaibia);
+                    SetXXLBDMCellValue(411, this["$j2_1[1,1]$"], guoBoValue);
                     SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], 0);
                     break;
                 case 415://定额（项目）
-                    SetXXLBDMCellValue(411, this["$j2_1[1,1]$"], guocaibia);
+                    SetXXLBDMCellValue(411, this["$j2_1[1,1]$"], guoBoValue);
                     SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], 0);
                     SetXXLBDMCellValue(61, this["$j2_1[1,1]$"], 0);
                     break;

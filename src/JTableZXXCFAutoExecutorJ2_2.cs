@@ -49,12 +49,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             }
                             else
                             {
-                                long sourcePrimaryEnglish = GetSourceCellValue(this["$j2_2[29,1]$"]);
+                                long sourcePrimaryClass = GetSourceCellValue(this["$j2_2[29,1]$"]);
                                 // Without a waiver, the cell is split by the NPJJSXS ratios.
-                                long[] pirmaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
-                                SetChildValue(this["$j2_2[13,1]$"], pirmaryValue);
-                                long[] pirmaryEnglishValue = ValueSplit(true, sourcePrimaryEnglish, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
-                                SetChildValue(this["$j2_2[29,1]$"], pirmaryEnglishValue);
+                                long[] primaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                                SetChildValue(this["$j2_2[13,1]$"], primaryValue);
+                                long[] primaryClassValue = ValueSplit(true, sourcePrimaryClass, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                                SetChildValue(this["$j2_2[29,1]$"], primaryClassValue);
                             }
                             #endregion
 
@@ -165,11 +165,11 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            long sourcePrimaryEnglish = GetSourceCellValue(this["$j2_2[29,1]$"]);
-                            long[] pirmaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
-                            SetChildValue(this["$j2_2[13,1]$"], pirmaryValue);
-                            long[] pirmaryEnglishValue = ValueSplit(true, sourcePrimaryEnglish, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
-                            SetChildValue(this["$j2_2[29,1]$"], pirmaryEnglishValue);
+                            long sourcePrimaryClass = GetSourceCellValue(this["$j2_2[29,1]$"]);
+                            long[] primaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                            SetChildValue(this["$j2_2[13,1]$"], primaryValue);
+                            long[] primaryClassValue = ValueSplit(true, sourcePrimaryClass, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                            SetChildValue(this["$j2_2[29,1]$"], primaryClassValue);
                         }
                         #endregion
 
@@ -260,7 +260,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
                 // Starts from rows 9 plus 10 of this table. Each executor's row 8 can only raise
                 // each component, through the Math.Max below.
-                long[] fofoutchanease = new long[] { GetSourceCellValue(this["$j2_2[9,1]$"]) + 
+                long[] row8Values = new long[] { GetSourceCellValue(this["$j2_2[9,1]$"]) + 
                     GetSourceCellValue(this["$j2_2[10,1]$"]),
                     GetChildValue(this["$j2_2[9,1]$"])[0] + GetChildValue(this["$j2_2[10,1]$"])[0],
                     GetChildValue(this["$j2_2[9,1]$"])[1] + GetChildValue(this["$j2_2[10,1]$"])[1],
@@ -268,14 +268,14 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 };
                 for (int i = 0; i < executor.Length; i++)
                 {
-                    fofoutchanease[0] = Math.Max(fofoutchanease[0], executor[i].GetSourceCellValue(executor[i]["$j2_2f[8,1]$"]));
+                    row8Values[0] = Math.Max(row8Values[0], executor[i].GetSourceCellValue(executor[i]["$j2_2f[8,1]$"]));
                     long[] values = executor[i].GetChildValue(executor[i]["$j2_2f[8,1]$"]);
-                    fofoutchanease[1] = Math.Max(fofoutchanease[1], values[0]);
-                    fofoutchanease[2] = Math.Max(fofoutchanease[2], values[1]);
-                    fofoutchanease[3] = Math.Max(fofoutchanease[3], values[2]);
+                    row8Values[1] = Math.Max(row8Values[1], values[0]);
+                    row8Values[2] = Math.Max(row8Values[2], values[1]);
+                    row8Values[3] = Math.Max(row8Values[3], values[2]);
                 }
                 // Row 8 is split using the total and the three parts that were just maximised.
-                SplitCellWithQiZhong(this["$j2_2[8,1]$"], fofoutchanease[0], new long[] { fofoutchanease[1], fofoutchanease[2], fofoutchanease[3] });//一、义务教育预算外事业收入
+                SplitCellWithQiZhong(this["$j2_2[8,1]$"], row8Values[0], new long[] { row8Values[1], row8Values[2], row8Values[3] });//一、义务教育预算外事业收入
             }            
             
             SplitCell(this["$j2_2[14,1]$"]);//学杂费
@@ -307,17 +307,17 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Row 18 is the sum of the three parts of row 1 across every executor. It is zero when
             // none are passed in.
-            long yusuanguanggaoshouru = 0, jiaofei = 0, caigou = 0;
+            long gaoZhongSum = 0, chuZhongSum = 0, xiaoXueSum = 0;
 
             foreach (var item in executor ?? new JTableZXXCFAutoExecutor[0])
             {
-                yusuanguanggaoshouru += item.GetXXLBDMCellValue(411, item["$j2_2f[1,1]$"]);
-                jiaofei += item.GetXXLBDMCellValue(413, item["$j2_2f[1,1]$"]);
-                caigou += item.GetXXLBDMCellValue(61, item["$j2_2f[1,1]$"]);
+                gaoZhongSum += item.GetXXLBDMCellValue(411, item["$j2_2f[1,1]$"]);
+                chuZhongSum += item.GetXXLBDMCellValue(413, item["$j2_2f[1,1]$"]);
+                xiaoXueSum += item.GetXXLBDMCellValue(61, item["$j2_2f[1,1]$"]);
             }
-            SetXXLBDMCellValue(411, this["$j2_2[18,1]$"], yusuanguanggaoshouru);
-            SetXXLBDMCellValue(413, this["$j2_2[18,1]$"], jiaofei);
-            SetXXLBDMCellValue(61, this["$j2_2[18,1]$"], caigou);
+            SetXXLBDMCellValue(411, this["$j2_2[18,1]$"], gaoZhongSum);
+            SetXXLBDMCellValue(413, this["$j2_2[18,1]$"], chuZhongSum);
+            SetXXLBDMCellValue(61, this["$j2_2[18,1]$"], xiaoXueSum);
 
             
             SplitCell(this["$j2_2[21,1]$"]);//普通高中教育
@@ -360,46 +360,46 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             }
             if (ExtendGaoZhongHasJiSuShengGongYongJingfei)
             {
-                double huaFenBiLi = NPJJSXS[411];
-                double yusuanhuafen = NPJJSXS[413];
-                double caigouhuafen = NPJJSXS[61];
-                long jiaofeizhusu = 0,
-                                gzxs = 0,
-                                fmgcgzgmfyj = 0;
-                if (huaFenBiLi != 0)
+                double gaoZhongStuNum = NPJJSXS[411];
+                double chuZhongStuNum = NPJJSXS[413];
+                double xiaoXueStuNum = NPJJSXS[61];
+                long gaoZhongValue = 0,
+                                chuZhongValue = 0,
+                                xiaoXueValue = 0;
+                if (gaoZhongStuNum != 0)
                 {
                     // Splits the boarding-student operating funds three ways, with the 411 share
                     // weighted by 1.2 against the 413 and 61 shares. For example, with 1000 and
                     // ratios of 0.5, 0.3 and 0.2, 411 gets round(1000*0.6/(0.2+0.3+0.6)) = 545.
-                    jiaofeizhusu = (long)Math.Round(1.2 * seniorHasJiSuShengGongyongJingfei * huaFenBiLi / (caigouhuafen + yusuanhuafen + 1.2 * huaFenBiLi), MidpointRounding.AwayFromZero);
+                    gaoZhongValue = (long)Math.Round(1.2 * seniorHasJiSuShengGongyongJingfei * gaoZhongStuNum / (xiaoXueStuNum + chuZhongStuNum + 1.2 * gaoZhongStuNum), MidpointRounding.AwayFromZero);
                 }
-                if (yusuanhuafen != 0)
+                if (chuZhongStuNum != 0)
                 {
                     // The remainder after the 411 share goes to 413 in the ratio 413:(413+61). The
                     // 61 share then takes whatever is left, so the three parts always sum to the
                     // source value even after rounding.
-                    gzxs = (long)Math.Round((seniorHasJiSuShengGongyongJingfei - jiaofeizhusu) * yusuanhuafen / (yusuanhuafen + caigouhuafen), MidpointRounding.AwayFromZero);
+                    chuZhongValue = (long)Math.Round((seniorHasJiSuShengGongyongJingfei - gaoZhongValue) * chuZhongStuNum / (chuZhongStuNum + xiaoXueStuNum), MidpointRounding.AwayFromZero);
                 }
-                fmgcgzgmfyj = seniorHasJiSuShengGongyongJingfei - jiaofeizhusu - gzxs;
-                SetChildValue(this["$j2_2[37,1]$"], new long[] { jiaofeizhusu, gzxs, fmgcgzgmfyj });
+                xiaoXueValue = seniorHasJiSuShengGongyongJingfei - gaoZhongValue - chuZhongValue;
+                SetChildValue(this["$j2_2[37,1]$"], new long[] { gaoZhongValue, chuZhongValue, xiaoXueValue });
                 SplitCell(this["$j2_2[38,1]$"]);//基建直接购置
                 SplitBothCellAndQiZhong(this["$j2_2[39,1]$"], new string[] { this["$j2_2[40,1]$"] });
             }
             else
             {
-                long gzxs = 0,
-                    fmgcgzgmfyj = 0;
-                double yusuanhuafen = NPJJSXS[413];
-                double caigouhuafen = NPJJSXS[61];
-                if (yusuanhuafen != 0)
+                long chuZhongValue = 0,
+                    xiaoXueValue = 0;
+                double chuZhongStuNum = NPJJSXS[413];
+                double xiaoXueStuNum = NPJJSXS[61];
+                if (chuZhongStuNum != 0)
                 {
                     // With no boarding funds flagged, 411 gets nothing and the whole value is
                     // split between 413 and 61 by their ratio. If the 413 ratio is 0, the whole
                     // value lands in 61.
-                    gzxs = (long)Math.Round(seniorHasJiSuShengGongyongJingfei * yusuanhuafen / (yusuanhuafen + caigouhuafen), MidpointRounding.AwayFromZero);
+                    chuZhongValue = (long)Math.Round(seniorHasJiSuShengGongyongJingfei * chuZhongStuNum / (chuZhongStuNum + xiaoXueStuNum), MidpointRounding.AwayFromZero);
                 }
-                fmgcgzgmfyj = seniorHasJiSuShengGongyongJingfei - gzxs;
-                SetChildValue(this["$j2_2[37,1]$"], new long[] { 0, gzxs, fmgcgzgmfyj });
+                xiaoXueValue = seniorHasJiSuShengGongyongJingfei - chuZhongValue;
+                SetChildValue(this["$j2_2[37,1]$"], new long[] { 0, chuZhongValue, xiaoXueValue });
                 SplitCell(this["$j2_2[38,1]$"]);//基建直接购置
                 SplitBothCellAndQiZhong(this["$j2_2[39,1]$"], new string[] { this["$j2_2[40,1]$"] });
             }

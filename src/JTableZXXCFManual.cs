@@ -29,9 +29,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Each entry holds one parent table for one table name and region, plus its child
             // tables keyed by category code.
-            List<GenericKV<DataTable, Dictionary<int, DataTable>>> tableses = this.Prepare(modelReporter, setting, dataState, datas);
+            List<GenericKV<DataTable, Dictionary<int, DataTable>>> kvs = this.Prepare(modelReporter, setting, dataState, datas);
 
-            foreach (GenericKV<DataTable, Dictionary<int, DataTable>> item in tableses)
+            foreach (GenericKV<DataTable, Dictionary<int, DataTable>> item in kvs)
             {
                 // The mapping is found by the parent's table name, so the parent must not be null
                 // and a mapping with a matching name must exist; otherwise the name or sign lookup
