@@ -204,8 +204,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             #region Öи߸ß
 
-            bool canHas = false;
-            bool hasFree = false;
+            bool hasHuoShiBuZhu = false;
+            bool hasMianFeiJiaoKeShu = false;
 
             // Rows 26 to 30 are written only for school type codes 412, 414 and 415. For any other
             // code no cell in these rows is set in this block. They still feed the row 18 sums
@@ -216,15 +216,15 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
                 case 412:
                 case 415:
-                    // Both flags come from shared static settings. canHas decides how row 29 is
-                    // split and hasFree decides how row 30 is split, in every column.
-                    canHas = JTableZXXCFAutoExecutor.ExtendGaoZhongHasHuoShiBuZhu;
-                    hasFree = JTableZXXCFAutoExecutor.ExtendGaoZhongHasMianFeiJiaoKeShu;
+                    // Both flags come from shared static settings. hasHuoShiBuZhu decides how row 29 is
+                    // split and hasMianFeiJiaoKeShu decides how row 30 is split, in every column.
+                    hasHuoShiBuZhu = JTableZXXCFAutoExecutor.ExtendGaoZhongHasHuoShiBuZhu;
+                    hasMianFeiJiaoKeShu = JTableZXXCFAutoExecutor.ExtendGaoZhongHasMianFeiJiaoKeShu;
 
                     this.SplitCell(this["$j2_3f[27,5]$"]);
                     this.SplitCell(this["$j2_3f[28,5]$"]);
 
-                    if (canHas)
+                    if (hasHuoShiBuZhu)
                     {
                         this.SplitCell(this["$j2_3f[29,5]$"]);
                     }
@@ -236,7 +236,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         this.SplitCell(this["$j2_3f[29,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
                     }
 
-                    if (hasFree)
+                    if (hasMianFeiJiaoKeShu)
                     {
                         this.SplitCell(this["$j2_3f[30,5]$"]);
                     }
@@ -252,7 +252,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     this.SplitCell(this["$j2_3f[27,4]$"]);
                     this.SplitCell(this["$j2_3f[28,4]$"]);
 
-                    if (canHas)
+                    if (hasHuoShiBuZhu)
                     {
                         this.SplitCell(this["$j2_3f[29,4]$"]);
                     }
@@ -261,7 +261,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         this.SplitCell(this["$j2_3f[29,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
                     }
 
-                    if (hasFree)
+                    if (hasMianFeiJiaoKeShu)
                     {
                         this.SplitCell(this["$j2_3f[30,4]$"]);
                     }
@@ -275,7 +275,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     this.SplitCell(this["$j2_3f[27,3]$"]);
                     this.SplitCell(this["$j2_3f[28,3]$"]);
 
-                    if (canHas)
+                    if (hasHuoShiBuZhu)
                     {
                         this.SplitCell(this["$j2_3f[29,3]$"]);
                     }
@@ -284,7 +284,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         this.SplitCell(this["$j2_3f[29,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
                     }
 
-                    if (hasFree)
+                    if (hasMianFeiJiaoKeShu)
                     {
                         this.SplitCell(this["$j2_3f[30,3]$"]);
                     }
@@ -298,7 +298,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     this.SplitCell(this["$j2_3f[27,2]$"]);
                     this.SplitCell(this["$j2_3f[28,2]$"]);
 
-                    if (canHas)
+                    if (hasHuoShiBuZhu)
                     {
                         this.SplitCell(this["$j2_3f[29,2]$"]);
                     }
@@ -307,7 +307,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         this.SplitCell(this["$j2_3f[29,2]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
                     }
 
-                    if (hasFree)
+                    if (hasMianFeiJiaoKeShu)
                     {
                         this.SplitCell(this["$j2_3f[30,2]$"]);
                     }
