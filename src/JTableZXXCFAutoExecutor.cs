@@ -278,7 +278,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             long[] result = ValueSplit(true, lgAllMoney);
             // Array positions 0, 1 and 2 are keyed as 411, 413 and 61. Every other method here
             // relies on this same order for long[3] values.
-            return new Dictionary<int, long>() { { 411, result[0] }, { 413, result[1] }, { 61, result[2] } };
+            return new Dictionary<int, long>() { { XXLBDMEnum.XXLBDM411, result[0] }, { XXLBDMEnum.XXLBDM413, result[1] }, { XXLBDMEnum.XXLBDM61, result[2] } };
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         {
             // Uses the shared static Setting and NPJXSS. Both must be filled before any split, and
             // NPJXSS needs keys 411, 413 and 61, or the lookup throws.
-            return ValueSplit(ignoreFree, Setting.DQDM, Setting.LSGXDM, Setting.XXLBDM, lgAllMoney, NPJXSS[411], NPJXSS[413], NPJXSS[61]);
+            return ValueSplit(ignoreFree, Setting.DQDM, Setting.LSGXDM, Setting.XXLBDM, lgAllMoney, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61]);
         }
 
         /// <summary>
@@ -338,13 +338,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // the sub-tables receive nothing.
             switch (xxlbdm)
             {
-                case 412:
+                case XXLBDMEnum.XXLBDM412:
                     this.WanZhongSplit(blnForFree, lgAllMoney, GaoZhongStuNum, ChuZhongStuNum, out lgGaoZhongMoney, out lgChuZhongMoney);
                     break;
-                case 414:
+                case XXLBDMEnum.XXLBDM414:
                     this.JiuNianZhiSplit(lgAllMoney, ChuZhongStuNum, XiaoXueStuNum, out lgChuZhongMoney, out lgXiaoXueMoney);
                     break;
-                case 415:
+                case XXLBDMEnum.XXLBDM415:
                     this.ShiErNianZhiSplit(blnForFree, lgAllMoney, GaoZhongStuNum, ChuZhongStuNum, XiaoXueStuNum, out lgGaoZhongMoney, out lgChuZhongMoney, out lgXiaoXueMoney);
                     break;
                 default:
@@ -877,20 +877,20 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 longFields[0] = 0;
                 // Example: number = {100, 200, 300}, NPJXSS[413] = 30, NPJXSS[61] = 70. Then temp
                 // = 30 and the result is {0, 230, 370}, which still totals 600.
-                temp = (long)(number[0] * ((NPJXSS[413]) / (NPJXSS[413] + NPJXSS[61])));
+                temp = (long)(number[0] * ((NPJXSS[XXLBDMEnum.XXLBDM413]) / (NPJXSS[XXLBDMEnum.XXLBDM413] + NPJXSS[XXLBDMEnum.XXLBDM61])));
                 longFields[1] = number[1] + temp;
                 longFields[2] = number[2] + number[0] - temp;
                 return longFields;
             }
             if (loc[1] == 0)
             {
-                temp = (long)(number[1] * ((NPJXSS[411]) / (NPJXSS[411] + NPJXSS[61])));
+                temp = (long)(number[1] * ((NPJXSS[XXLBDMEnum.XXLBDM411]) / (NPJXSS[XXLBDMEnum.XXLBDM411] + NPJXSS[XXLBDMEnum.XXLBDM61])));
                 longFields[0] = number[0] + temp;
                 longFields[1] = 0;
                 longFields[2] = number[2] + number[1] - temp;
                 return longFields;
             }
-            temp = (long)(number[2] * ((NPJXSS[411]) / (NPJXSS[413] + NPJXSS[411])));
+            temp = (long)(number[2] * ((NPJXSS[XXLBDMEnum.XXLBDM411]) / (NPJXSS[XXLBDMEnum.XXLBDM413] + NPJXSS[XXLBDMEnum.XXLBDM411])));
             longFields[0] = number[0] + temp;
             longFields[1] = number[1] + number[2] - temp;
             longFields[2] = 0;
@@ -979,9 +979,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// </summary>
         public void SplitCell(string cellName, bool ignoreFree, string sourceName, bool trim = true, double? newNPJXSS411Value = null, double? newNPJXSS413Value = null, double? newNPJXSS61Value = null)
         {
-            double gaoZhongStuNum = newNPJXSS411Value ?? NPJXSS[411];
-            double chuZhongStuNum = newNPJXSS413Value ?? NPJXSS[413];
-            double xiaoXueStuNum = newNPJXSS61Value ?? NPJXSS[61];
+            double gaoZhongStuNum = newNPJXSS411Value ?? NPJXSS[XXLBDMEnum.XXLBDM411];
+            double chuZhongStuNum = newNPJXSS413Value ?? NPJXSS[XXLBDMEnum.XXLBDM413];
+            double xiaoXueStuNum = newNPJXSS61Value ?? NPJXSS[XXLBDMEnum.XXLBDM61];
             if (trim)
             {
                 SplitCell(cellName, ignoreFree, sourceName, false, gaoZhongStuNum, chuZhongStuNum, xiaoXueStuNum);
@@ -1001,17 +1001,17 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         public long[] GetChildValue(string cellName)
         {
             long[] ret = new long[3];
-            if (this.ChildTables.ContainsKey(411))
+            if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM411))
             {
-                ret[0] = this.ChildTables[411].Achieve<long>(0, cellName);
+                ret[0] = this.ChildTables[XXLBDMEnum.XXLBDM411].Achieve<long>(0, cellName);
             }
-            if (this.ChildTables.ContainsKey(413))
+            if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM413))
             {
-                ret[1] = this.ChildTables[413].Achieve<long>(0, cellName);
+                ret[1] = this.ChildTables[XXLBDMEnum.XXLBDM413].Achieve<long>(0, cellName);
             }
-            if (this.ChildTables.ContainsKey(61))
+            if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM61))
             {
-                ret[2] = this.ChildTables[61].Achieve<long>(0, cellName);
+                ret[2] = this.ChildTables[XXLBDMEnum.XXLBDM61].Achieve<long>(0, cellName);
             }
 
             return ret;
@@ -1024,17 +1024,17 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="cfs">万中、初中、小学的值</param>
         public void SetChildValue(string cellName, params long[] cfs)
         {
-            if (this.ChildTables.ContainsKey(411))
+            if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM411))
             {
-                this.ChildTables[411].SetRow(0, cellName, cfs[0]);
+                this.ChildTables[XXLBDMEnum.XXLBDM411].SetRow(0, cellName, cfs[0]);
             }
-            if (this.ChildTables.ContainsKey(413))
+            if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM413))
             {
-                this.ChildTables[413].SetRow(0, cellName, cfs[1]);
+                this.ChildTables[XXLBDMEnum.XXLBDM413].SetRow(0, cellName, cfs[1]);
             }
-            if (this.ChildTables.ContainsKey(61))
+            if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM61))
             {
-                this.ChildTables[61].SetRow(0, cellName, cfs[2]);
+                this.ChildTables[XXLBDMEnum.XXLBDM61].SetRow(0, cellName, cfs[2]);
             }
         }
 
@@ -1054,17 +1054,17 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 else
                     Setting.SettingValues.Add(field, cfs);
 
-                if (this.ChildTables.ContainsKey(411))
+                if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM411))
                 {
-                    this.ChildTables[411].SetRow(0, cellName, cfs[0]);
+                    this.ChildTables[XXLBDMEnum.XXLBDM411].SetRow(0, cellName, cfs[0]);
                 }
-                if (this.ChildTables.ContainsKey(413))
+                if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM413))
                 {
-                    this.ChildTables[413].SetRow(0, cellName, cfs[1]);
+                    this.ChildTables[XXLBDMEnum.XXLBDM413].SetRow(0, cellName, cfs[1]);
                 }
-                if (this.ChildTables.ContainsKey(61))
+                if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM61))
                 {
-                    this.ChildTables[61].SetRow(0, cellName, cfs[2]);
+                    this.ChildTables[XXLBDMEnum.XXLBDM61].SetRow(0, cellName, cfs[2]);
                 }
             }
             else
@@ -1072,19 +1072,19 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 // Non-input calls need an existing three-element entry for field; a missing entry
                 // gives an empty array and indexing it throws.
                 long[] valueTemp = Setting.SettingValues.ContainsKey(field) ? Setting.SettingValues[field] : new long[0];
-                if (this.ChildTables.ContainsKey(411))
+                if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM411))
                 {
                     // A type stored as zero stays zero here, and its computed share is dropped
                     // rather than moved. The sub-values can then total less than the main cell.
-                    this.ChildTables[411].SetRow(0, cellName, valueTemp[0] == 0 ? 0 : cfs[0]);
+                    this.ChildTables[XXLBDMEnum.XXLBDM411].SetRow(0, cellName, valueTemp[0] == 0 ? 0 : cfs[0]);
                 }
-                if (this.ChildTables.ContainsKey(413))
+                if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM413))
                 {
-                    this.ChildTables[413].SetRow(0, cellName, valueTemp[1] == 0 ? 0 : cfs[1]);
+                    this.ChildTables[XXLBDMEnum.XXLBDM413].SetRow(0, cellName, valueTemp[1] == 0 ? 0 : cfs[1]);
                 }
-                if (this.ChildTables.ContainsKey(61))
+                if (this.ChildTables.ContainsKey(XXLBDMEnum.XXLBDM61))
                 {
-                    this.ChildTables[61].SetRow(0, cellName, valueTemp[2] == 0 ? 0 : cfs[2]);
+                    this.ChildTables[XXLBDMEnum.XXLBDM61].SetRow(0, cellName, valueTemp[2] == 0 ? 0 : cfs[2]);
                 }
             }
         }
@@ -1332,7 +1332,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 {
                     this.SplitCell(qiZhongCellName, true, field, isInput);
                 }
-                SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, model, NPJXSS[411], NPJXSS[413], NPJXSS[61], qiZhongOrChildrenCellNames);
+                SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, model, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
                 return;
             }
 
@@ -1341,7 +1341,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {
                 this.SplitCell(qiZhongCellName, true, field, isInput);
             }
-            SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, model, NPJXSS[411], NPJXSS[413], NPJXSS[61], qiZhongOrChildrenCellNames);
+            SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, model, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
         }
 
         /// <summary>
@@ -1352,12 +1352,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="qiZhongOrChildrenCellNames"></param>
         public void SplitCellWithQiZhongAndChildren(bool isQizhongShu, string cellName, params string[] qiZhongOrChildrenCellNames)
         {
-            this.SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, NPJXSS[411], NPJXSS[413], NPJXSS[61], qiZhongOrChildrenCellNames);
+            this.SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
         }
 
         public void SplitCellWithQiZhongAndChildren(bool isQizhongShu, string cellName, string field, bool isInput, params string[] qiZhongOrChildrenCellNames)
         {
-            this.SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, NPJXSS[411], NPJXSS[413], NPJXSS[61], qiZhongOrChildrenCellNames);
+            this.SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
         }
         /// <summary>
         /// 辅助函数
@@ -2678,13 +2678,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // Codes other than 411, 413 and 61 leave all three types at 0.
             switch (xxlbdm)
             {
-                case 411:
+                case XXLBDMEnum.XXLBDM411:
                     lgGaoZhongMoney = lgAllMoney;
                     break;
-                case 413:
+                case XXLBDMEnum.XXLBDM413:
                     lgChuZhongMoney = lgAllMoney;
                     break;
-                case 61:
+                case XXLBDMEnum.XXLBDM61:
                     lgXiaoXueMoney = lgAllMoney;
                     break;
                 default:
@@ -2702,7 +2702,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="cellTwoValuesDic"></param>
         private void AdjustCellToLessEqualSpecialCell(string cellName, long[] cellOneValuesDic, long[] cellTwoValuesDic)
         {
-            int[] xxlbdms = new int[3] { 411, 413, 61 };
+            int[] xxlbdms = new int[3] { XXLBDMEnum.XXLBDM411, XXLBDMEnum.XXLBDM413, XXLBDMEnum.XXLBDM61 };
             long[] cellValues = this.GetChildValue(cellName);
             // The limit per type is the sum of the two given cells. Over-limit types are cut to
             // the limit unless the limit is negative.
@@ -2764,7 +2764,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="oneCellValues"></param>
         private void AdjustCellToLessThanCellTotalSubOneCell(string cellName, long[] totalCellValues, long[] oneCellValues)
         {
-            int[] xxlbdms = new int[3] { 411, 413, 61 };
+            int[] xxlbdms = new int[3] { XXLBDMEnum.XXLBDM411, XXLBDMEnum.XXLBDM413, XXLBDMEnum.XXLBDM61 };
             long[] cellValues = this.GetChildValue(cellName);
             // The limit is the total minus one cell per type. Spreading works as in
             // AdjustCellToLessEqualSpecialCell.
@@ -2821,7 +2821,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="oneCellValues"></param>
         public void AdjustCellToMoreThanCellTotalSubOneCell(string cellName, long[] totalCellValues, long[] oneCellValues)
         {
-            int[] xxlbdms = new int[3] { 411, 413, 61 };
+            int[] xxlbdms = new int[3] { XXLBDMEnum.XXLBDM411, XXLBDMEnum.XXLBDM413, XXLBDMEnum.XXLBDM61 };
             long[] cellValues = this.GetChildValue(cellName);
             long[] limitValues = new long[3] { totalCellValues[0] - oneCellValues[0], totalCellValues[1] - oneCellValues[1], totalCellValues[2] - oneCellValues[2] };
             long lackValue = 0;

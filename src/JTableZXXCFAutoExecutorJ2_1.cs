@@ -18,21 +18,21 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             switch (Setting.XXLBDM)
             {
-                case 414://事业
+                case XXLBDMEnum.XXLBDM414://事业
                     // A 414 school books the allocation under 413 and clears 61; it has no 411
                     // part.
-                    SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], guoBoValue);
-                    SetXXLBDMCellValue(61, this["$j2_1[1,1]$"], 0);
+                    SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[1,1]$"], guoBoValue);
+                    SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[1,1]$"], 0);
                     break;
-                case 412://定额（三定）
+                case XXLBDMEnum.XXLBDM412://定额（三定）
                     // A 412 school books it under 411 and clears 413; it has no 61 part.
-                    SetXXLBDMCellValue(411, this["$j2_1[1,1]$"], guoBoValue);
-                    SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], 0);
+                    SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[1,1]$"], guoBoValue);
+                    SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[1,1]$"], 0);
                     break;
-                case 415://定额（项目）
-                    SetXXLBDMCellValue(411, this["$j2_1[1,1]$"], guoBoValue);
-                    SetXXLBDMCellValue(413, this["$j2_1[1,1]$"], 0);
-                    SetXXLBDMCellValue(61, this["$j2_1[1,1]$"], 0);
+                case XXLBDMEnum.XXLBDM415://定额（项目）
+                    SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[1,1]$"], guoBoValue);
+                    SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[1,1]$"], 0);
+                    SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[1,1]$"], 0);
                     break;
             }
 
@@ -44,29 +44,29 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitCell(this["$j2_1[6,1]$"], true, "nmbzwcqpyry", true);//牧区双语教育贫困寄宿生新生教育
             SplitCell(this["$j2_1[7,1]$"], true, "nmltxry", true);//内地新生教育
             //基本补助: 4	人员经费小计_小计
-            SetXXLBDMCellValue(411, this["$j2_1[8,1]$"], GetSourceCellValue(this["$j2_1[9,1]$"]));
-            SetXXLBDMCellValue(413, this["$j2_1[8,1]$"], GetSourceCellValue(this["$j2_1[10,1]$"]));
-            SetXXLBDMCellValue(61, this["$j2_1[8,1]$"], GetSourceCellValue(this["$j2_1[11,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[8,1]$"], GetSourceCellValue(this["$j2_1[9,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[8,1]$"], GetSourceCellValue(this["$j2_1[10,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[8,1]$"], GetSourceCellValue(this["$j2_1[11,1]$"]));
             //4.3	2019年按季均摊教育工资
-            SetXXLBDMCellValue(411, this["$j2_1[12,1]$"], GetSourceCellValue(this["$j2_1[13,1]$"]));
-            SetXXLBDMCellValue(413, this["$j2_1[12,1]$"], GetSourceCellValue(this["$j2_1[14,1]$"]));
-            SetXXLBDMCellValue(61, this["$j2_1[12,1]$"], GetSourceCellValue(this["$j2_1[15,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[12,1]$"], GetSourceCellValue(this["$j2_1[13,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[12,1]$"], GetSourceCellValue(this["$j2_1[14,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[12,1]$"], GetSourceCellValue(this["$j2_1[15,1]$"]));
             //3.3、公用经费小计
-            SetXXLBDMCellValue(411, this["$j2_1[16,1]$"], GetSourceCellValue(this["$j2_1[17,1]$"]));
-            SetXXLBDMCellValue(413, this["$j2_1[16,1]$"], GetSourceCellValue(this["$j2_1[18,1]$"]));
-            SetXXLBDMCellValue(61, this["$j2_1[16,1]$"], GetSourceCellValue(this["$j2_1[19,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[16,1]$"], GetSourceCellValue(this["$j2_1[17,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[16,1]$"], GetSourceCellValue(this["$j2_1[18,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[16,1]$"], GetSourceCellValue(this["$j2_1[19,1]$"]));
             //其中：按学生数测算的公用经费经费
-            SetXXLBDMCellValue(411, this["$j2_1[20,1]$"], GetSourceCellValue(this["$j2_1[21,1]$"]));
-            SetXXLBDMCellValue(413, this["$j2_1[20,1]$"], GetSourceCellValue(this["$j2_1[22,1]$"]));
-            SetXXLBDMCellValue(61, this["$j2_1[20,1]$"], GetSourceCellValue(this["$j2_1[23,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[20,1]$"], GetSourceCellValue(this["$j2_1[21,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[20,1]$"], GetSourceCellValue(this["$j2_1[22,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[20,1]$"], GetSourceCellValue(this["$j2_1[23,1]$"]));
             //其中：按公用经费定额标准测算经费
-            SetXXLBDMCellValue(411, this["$j2_1[24,1]$"], GetSourceCellValue(this["$j2_1[25,1]$"]));
-            SetXXLBDMCellValue(413, this["$j2_1[24,1]$"], GetSourceCellValue(this["$j2_1[26,1]$"]));
-            SetXXLBDMCellValue(61, this["$j2_1[24,1]$"], GetSourceCellValue(this["$j2_1[27,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[24,1]$"], GetSourceCellValue(this["$j2_1[25,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[24,1]$"], GetSourceCellValue(this["$j2_1[26,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[24,1]$"], GetSourceCellValue(this["$j2_1[27,1]$"]));
             //其中：按教学设施设备更新费定额标准测算经费
-            SetXXLBDMCellValue(411, this["$j2_1[28,1]$"], GetSourceCellValue(this["$j2_1[29,1]$"]));
-            SetXXLBDMCellValue(413, this["$j2_1[28,1]$"], GetSourceCellValue(this["$j2_1[30,1]$"]));
-            SetXXLBDMCellValue(61, this["$j2_1[28,1]$"], GetSourceCellValue(this["$j2_1[31,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_1[28,1]$"], GetSourceCellValue(this["$j2_1[29,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_1[28,1]$"], GetSourceCellValue(this["$j2_1[30,1]$"]));
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_1[28,1]$"], GetSourceCellValue(this["$j2_1[31,1]$"]));
             //3.4义务教育阶段学校按照学校公用经费支出管理有关规定，用于购买校车服务、聘用事业编制以外紧缺专业教师、实验员、管理员合理支出计入基本支出的部分
             SplitBothCellAndQiZhong(this["$j2_1[32,1]$"], new String[] { this["$j2_1[33,1]$"] , this["$j2_1[34,1]$"], this["$j2_1[35,1]$"] });
             //3.2	正常运转中的预算内教学仪器设备维修费

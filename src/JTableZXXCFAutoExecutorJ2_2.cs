@@ -21,8 +21,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     splitFinished = true;
                     switch (Setting.XXLBDM)
                     {
-                        case 412:
-                        case 415:
+                        case XXLBDMEnum.XXLBDM412:
+                        case XXLBDMEnum.XXLBDM415:
                             #region 初中（小学）住宿费
                             // The answer is cached together with the value it was given for. A
                             // change in the cell value forces a new prompt, but a zero value
@@ -39,21 +39,21 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             {
                                 // A waived fee is booked entirely under 411. The 413 and 61 parts
                                 // are zeroed first, so the Next setter sees them cleared.
-                                SetXXLBDMCellValue(413, this["$j2_2[13,1]$"], 0);
-                                SetXXLBDMCellValue(61, this["$j2_2[13,1]$"], 0);
-                                SetXXLBDMCellValueNext(411, this["$j2_2[13,1]$"], purePrimaryHouseCost);
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[13,1]$"], 0);
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[13,1]$"], 0);
+                                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[13,1]$"], purePrimaryHouseCost);
 
-                                SetXXLBDMCellValue(413, this["$j2_2[29,1]$"], 0);
-                                SetXXLBDMCellValue(61, this["$j2_2[29,1]$"], 0);
-                                SetXXLBDMCellValueNext(411, this["$j2_2[29,1]$"], GetSourceCellValue(this["$j2_2[29,1]$"]));
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[29,1]$"], 0);
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[29,1]$"], 0);
+                                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[29,1]$"], GetSourceCellValue(this["$j2_2[29,1]$"]));
                             }
                             else
                             {
                                 long sourcePrimaryClass = GetSourceCellValue(this["$j2_2[29,1]$"]);
                                 // Without a waiver, the cell is split by the NPJJSXS ratios.
-                                long[] primaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                                long[] primaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[XXLBDMEnum.XXLBDM411], NPJJSXS[XXLBDMEnum.XXLBDM413], NPJJSXS[XXLBDMEnum.XXLBDM61]);
                                 SetChildValue(this["$j2_2[13,1]$"], primaryValue);
-                                long[] primaryClassValue = ValueSplit(true, sourcePrimaryClass, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                                long[] primaryClassValue = ValueSplit(true, sourcePrimaryClass, NPJJSXS[XXLBDMEnum.XXLBDM411], NPJJSXS[XXLBDMEnum.XXLBDM413], NPJJSXS[XXLBDMEnum.XXLBDM61]);
                                 SetChildValue(this["$j2_2[29,1]$"], primaryClassValue);
                             }
                             #endregion
@@ -69,13 +69,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             }
                             if (ExtendxueFeiFree)
                             {
-                                SetXXLBDMCellValue(413, this["$j2_2[12,1]$"], 0);
-                                SetXXLBDMCellValue(61, this["$j2_2[12,1]$"], 0);
-                                SetXXLBDMCellValueNext(411, this["$j2_2[12,1]$"], pureSecondaryHouseCost);
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[12,1]$"], 0);
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[12,1]$"], 0);
+                                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[12,1]$"], pureSecondaryHouseCost);
 
-                                SetXXLBDMCellValue(413, this["$j2_2[28,1]$"], 0);
-                                SetXXLBDMCellValue(61, this["$j2_2[28,1]$"], 0);
-                                SetXXLBDMCellValueNext(411, this["$j2_2[28,1]$"], GetSourceCellValue(this["$j2_2[28,1]$"]));
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[28,1]$"], 0);
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[28,1]$"], 0);
+                                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[28,1]$"], GetSourceCellValue(this["$j2_2[28,1]$"]));
                             }
                             else
                             {
@@ -99,10 +99,10 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                 // Each aggregate part equals the sum of the same part in rows 12
                                 // and 13, and 411 absorbs the rest. Rows 12 and 13 must be
                                 // finished before this step.
-                                SetXXLBDMCellValue(413, this["$j2_2[11,1]$"], GetXXLBDMCellValue(413, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(413, this["$j2_2[13,1]$"]));
-                                SetXXLBDMCellValue(61, this["$j2_2[11,1]$"], GetXXLBDMCellValue(61, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(61, this["$j2_2[13,1]$"]));
-                                SetXXLBDMCellValue(413, this["$j2_2[11,1]$"], GetXXLBDMCellValue(413, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(413, this["$j2_2[13,1]$"]));
-                                SetXXLBDMCellValue(411, this["$j2_2[11,1]$"], pureNoPrimarySecondaryClassExternalIncome - GetXXLBDMCellValue(413, this["$j2_2[11,1]$"]) - GetXXLBDMCellValue(61, this["$j2_2[11,1]$"]));
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[11,1]$"], GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[13,1]$"]));
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[11,1]$"], GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[13,1]$"]));
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[11,1]$"], GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[13,1]$"]));
+                                SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_2[11,1]$"], pureNoPrimarySecondaryClassExternalIncome - GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[11,1]$"]) - GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[11,1]$"]));
                             }
                             else
                             {
@@ -113,7 +113,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             #endregion
                             break;
 
-                        case 414:
+                        case XXLBDMEnum.XXLBDM414:
                             SplitBothCellAndQiZhong(this["$j2_2[11,1]$"], new string[] { this["$j2_2[12,1]$"], this["$j2_2[13,1]$"] });//纯初中、纯小学班预算外事业收入
                             SplitCell(this["$j2_2[29,1]$"], true);//住宿费收入-小学班
                             SplitCell(this["$j2_2[28,1]$"], true);//住宿费收入-初中班
@@ -131,8 +131,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {
                 switch (Setting.XXLBDM)
                 {
-                    case 412:
-                    case 415:
+                    case XXLBDMEnum.XXLBDM412:
+                    case XXLBDMEnum.XXLBDM415:
                         #region 初中（小学）住宿费
                         if (Setting.CXFLDM == 111 || Setting.CXFLDM == 112)//111、112弹出窗口询问
                         {
@@ -155,20 +155,20 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         if (ExtendZhuSuFeiFree)
                         {
-                            SetXXLBDMCellValue(413, this["$j2_2[13,1]$"], 0);
-                            SetXXLBDMCellValue(61, this["$j2_2[13,1]$"], 0);
-                            SetXXLBDMCellValueNext(411, this["$j2_2[13,1]$"], purePrimaryHouseCost);
+                            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[13,1]$"], 0);
+                            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[13,1]$"], 0);
+                            SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[13,1]$"], purePrimaryHouseCost);
 
-                            SetXXLBDMCellValue(413, this["$j2_2[29,1]$"], 0);
-                            SetXXLBDMCellValue(61, this["$j2_2[29,1]$"], 0);
-                            SetXXLBDMCellValueNext(411, this["$j2_2[29,1]$"], GetSourceCellValue(this["$j2_2[29,1]$"]));
+                            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[29,1]$"], 0);
+                            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[29,1]$"], 0);
+                            SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[29,1]$"], GetSourceCellValue(this["$j2_2[29,1]$"]));
                         }
                         else
                         {
                             long sourcePrimaryClass = GetSourceCellValue(this["$j2_2[29,1]$"]);
-                            long[] primaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                            long[] primaryValue = ValueSplit(true, purePrimaryHouseCost, NPJJSXS[XXLBDMEnum.XXLBDM411], NPJJSXS[XXLBDMEnum.XXLBDM413], NPJJSXS[XXLBDMEnum.XXLBDM61]);
                             SetChildValue(this["$j2_2[13,1]$"], primaryValue);
-                            long[] primaryClassValue = ValueSplit(true, sourcePrimaryClass, NPJJSXS[411], NPJJSXS[413], NPJJSXS[61]);
+                            long[] primaryClassValue = ValueSplit(true, sourcePrimaryClass, NPJJSXS[XXLBDMEnum.XXLBDM411], NPJJSXS[XXLBDMEnum.XXLBDM413], NPJJSXS[XXLBDMEnum.XXLBDM61]);
                             SetChildValue(this["$j2_2[29,1]$"], primaryClassValue);
                         }
                         #endregion
@@ -177,13 +177,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         // In this branch the tuition fee is always treated as waived, and the flag
                         // is set before row 11 reads it.
                         ExtendxueFeiFree = true;
-                        SetXXLBDMCellValue(413, this["$j2_2[12,1]$"], 0);
-                        SetXXLBDMCellValue(61, this["$j2_2[12,1]$"], 0);
-                        SetXXLBDMCellValueNext(411, this["$j2_2[12,1]$"], pureSecondaryHouseCost);
+                        SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[12,1]$"], 0);
+                        SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[12,1]$"], 0);
+                        SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[12,1]$"], pureSecondaryHouseCost);
 
-                        SetXXLBDMCellValue(413, this["$j2_2[28,1]$"], 0);
-                        SetXXLBDMCellValue(61, this["$j2_2[28,1]$"], 0);
-                        SetXXLBDMCellValueNext(411, this["$j2_2[28,1]$"], GetSourceCellValue(this["$j2_2[28,1]$"]));
+                        SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[28,1]$"], 0);
+                        SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[28,1]$"], 0);
+                        SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[28,1]$"], GetSourceCellValue(this["$j2_2[28,1]$"]));
                         #endregion
 
                         #region 纯初中、小学班预算外事业收入
@@ -197,9 +197,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         if (ExtendshiYeFree)
                         {
-                            SetXXLBDMCellValue(61, this["$j2_2[11,1]$"], GetXXLBDMCellValue(61, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(61, this["$j2_2[13,1]$"]));
-                            SetXXLBDMCellValue(413, this["$j2_2[11,1]$"], GetXXLBDMCellValue(413, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(413, this["$j2_2[13,1]$"]));
-                            SetXXLBDMCellValue(411, this["$j2_2[11,1]$"], pureNoPrimarySecondaryClassExternalIncome - GetXXLBDMCellValue(413, this["$j2_2[11,1]$"]) - GetXXLBDMCellValue(61, this["$j2_2[11,1]$"]));
+                            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[11,1]$"], GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[13,1]$"]));
+                            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[11,1]$"], GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[12,1]$"]) + GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[13,1]$"]));
+                            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_2[11,1]$"], pureNoPrimarySecondaryClassExternalIncome - GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[11,1]$"]) - GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[11,1]$"]));
                         }
                         else
                         {
@@ -228,7 +228,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         #endregion
                         break;
-                    case 414:
+                    case XXLBDMEnum.XXLBDM414:
                         SplitBothCellAndQiZhong(this["$j2_2[11,1]$"], new string[] { this["$j2_2[12,1]$"], this["$j2_2[13,1]$"] });//纯初中、纯小学班预算外事业收入
                         SplitCell(this["$j2_2[29,1]$"], true);//住宿费收入-小学班
                         SplitCell(this["$j2_2[28,1]$"], true);//住宿费收入-初中班
@@ -241,7 +241,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {                
                 SplitBothCellAndChildren(this["$j2_2[2,1]$"], new string[] { this["$j2_2[3,1]$"], this["$j2_2[4,1]$"], 
                     this["$j2_2[5,1]$"], this["$j2_2[6,1]$"], this["$j2_2[7,1]$"]});//其中：非义务教育阶段普通初中
-                SplitCellAllForSpecialType(this["$j2_2[10,1]$"], 411);//代收费预算收入
+                SplitCellAllForSpecialType(this["$j2_2[10,1]$"], XXLBDMEnum.XXLBDM411);//代收费预算收入
 
                 SplitCell(this["$j2_2[9,1]$"]);//学前教育
                 SplitCellWithQiZhong(this["$j2_2[8,1]$"], new string[] { this["$j2_2[9,1]$"], this["$j2_2[10,1]$"] });//一、义务教育预算外事业收入
@@ -255,7 +255,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 QiZhong("$j2_2[7,1]$", "$j2_2f[7,1]$", executor);                
                 Addition(this["$j2_2[2,1]$"], new string[] { this["$j2_2[3,1]$"], this["$j2_2[4,1]$"], this["$j2_2[5,1]$"], this["$j2_2[6,1]$"], this["$j2_2[7,1]$"] });//其中：非义务教育阶段普通初中
                 
-                SplitCellAllForSpecialType(this["$j2_2[10,1]$"], 411);//代收费预算收入
+                SplitCellAllForSpecialType(this["$j2_2[10,1]$"], XXLBDMEnum.XXLBDM411);//代收费预算收入
                 QiZhong("$j2_2[9,1]$", "$j2_2f[9,1]$", executor);
 
                 // Starts from rows 9 plus 10 of this table. Each executor's row 8 can only raise
@@ -286,8 +286,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             if (Setting.LSGXDM == 11 || Setting.LSGXDM == 12 || Setting.LSGXDM == 21 || Setting.LSGXDM == 22 ||
                 Setting.DQDM.StartsWith("6553") || Setting.DQDM.StartsWith("2327"))
             {
-                SetXXLBDMCellValueNext(411, this["$j2_2[16,1]$"], GetSourceCellValue(this["$j2_2[16,1]$"]));//高中教育中学杂费
-                SetXXLBDMCellValueNext(411, this["$j2_2[19,1]$"], GetSourceCellValue(this["$j2_2[19,1]$"]));//高中教育中住宿费
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[16,1]$"], GetSourceCellValue(this["$j2_2[16,1]$"]));//高中教育中学杂费
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[19,1]$"], GetSourceCellValue(this["$j2_2[19,1]$"]));//高中教育中住宿费
             }
             else
             {
@@ -295,14 +295,14 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 SplitCell(this["$j2_2[19,1]$"]);//高中教育中住宿费
             }
 
-            if (Setting.XXLBDM == 414)//小学班
+            if (Setting.XXLBDM == XXLBDMEnum.XXLBDM414)//小学班
             {                
                 SplitCell(this["$j2_2[17,1]$"]);//高中教育中学杂费-小学班
             }
             else
             {
                 //等于高中预算外事业收入-学杂费
-                SetXXLBDMCellValueNext(411, this["$j2_2[17,1]$"], GetSourceCellValue(this["$j2_2[17,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_2[17,1]$"], GetSourceCellValue(this["$j2_2[17,1]$"]));
             }
 
             // Row 18 is the sum of the three parts of row 1 across every executor. It is zero when
@@ -311,13 +311,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             foreach (var item in executor ?? new JTableZXXCFAutoExecutor[0])
             {
-                gaoZhongSum += item.GetXXLBDMCellValue(411, item["$j2_2f[1,1]$"]);
-                chuZhongSum += item.GetXXLBDMCellValue(413, item["$j2_2f[1,1]$"]);
-                xiaoXueSum += item.GetXXLBDMCellValue(61, item["$j2_2f[1,1]$"]);
+                gaoZhongSum += item.GetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, item["$j2_2f[1,1]$"]);
+                chuZhongSum += item.GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, item["$j2_2f[1,1]$"]);
+                xiaoXueSum += item.GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, item["$j2_2f[1,1]$"]);
             }
-            SetXXLBDMCellValue(411, this["$j2_2[18,1]$"], gaoZhongSum);
-            SetXXLBDMCellValue(413, this["$j2_2[18,1]$"], chuZhongSum);
-            SetXXLBDMCellValue(61, this["$j2_2[18,1]$"], xiaoXueSum);
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, this["$j2_2[18,1]$"], gaoZhongSum);
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, this["$j2_2[18,1]$"], chuZhongSum);
+            SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, this["$j2_2[18,1]$"], xiaoXueSum);
 
             
             SplitCell(this["$j2_2[21,1]$"]);//普通高中教育
@@ -343,7 +343,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitBothCellAndQiZhong(this["$j2_2[30,1]$"], new string[] { this["$j2_2[31,1]$"], this["$j2_2[32,1]$"] });//（七）按规定应上缴上级支出的收入：上缴国库
             SplitBothCellAndQiZhong(this["$j2_2[33,1]$"], new string[] { this["$j2_2[34,1]$"] });//（八）事业单位经营预算收入：其他收入
             SplitCell(this["$j2_2[35,1]$"]);//（九）预算拨款收入
-            SplitCell(this["$j2_2[36,1]$"], true, NPJSBJDXSS[411], NPJSBJDXSS[413], NPJSBJDXSS[61]);//（十）财政补助收入：基本支出
+            SplitCell(this["$j2_2[36,1]$"], true, NPJSBJDXSS[XXLBDMEnum.XXLBDM411], NPJSBJDXSS[XXLBDMEnum.XXLBDM413], NPJSBJDXSS[XXLBDMEnum.XXLBDM61]);//（十）财政补助收入：基本支出
 
             #region 处理高中收入中包含的寄宿生公用经费
             // The user is asked again only when the source value has changed since the last
@@ -353,16 +353,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 ExtendGaoZhongHasJiSuShengGongyongJingfeiValue = seniorHasJiSuShengGongyongJingfei;
                 // The question is only asked when there is a positive amount and the 411 ratio is
                 // positive. Otherwise the flag keeps its earlier value.
-                if (seniorHasJiSuShengGongyongJingfei > 0 && NPJJSXS[411] > 0)
+                if (seniorHasJiSuShengGongyongJingfei > 0 && NPJJSXS[XXLBDMEnum.XXLBDM411] > 0)
                 {
                     ExtendGaoZhongHasJiSuShengGongYongJingfei = MessageBoxShow("高中是否有财政补助收入中安排的寄宿生公用经费?");
                 }
             }
             if (ExtendGaoZhongHasJiSuShengGongYongJingfei)
             {
-                double gaoZhongStuNum = NPJJSXS[411];
-                double chuZhongStuNum = NPJJSXS[413];
-                double xiaoXueStuNum = NPJJSXS[61];
+                double gaoZhongStuNum = NPJJSXS[XXLBDMEnum.XXLBDM411];
+                double chuZhongStuNum = NPJJSXS[XXLBDMEnum.XXLBDM413];
+                double xiaoXueStuNum = NPJJSXS[XXLBDMEnum.XXLBDM61];
                 long gaoZhongValue = 0,
                                 chuZhongValue = 0,
                                 xiaoXueValue = 0;
@@ -389,8 +389,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {
                 long chuZhongValue = 0,
                     xiaoXueValue = 0;
-                double chuZhongStuNum = NPJJSXS[413];
-                double xiaoXueStuNum = NPJJSXS[61];
+                double chuZhongStuNum = NPJJSXS[XXLBDMEnum.XXLBDM413];
+                double xiaoXueStuNum = NPJJSXS[XXLBDMEnum.XXLBDM61];
                 if (chuZhongStuNum != 0)
                 {
                     // With no boarding funds flagged, 411 gets nothing and the whole value is

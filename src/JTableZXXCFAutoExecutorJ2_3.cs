@@ -36,7 +36,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // Row 17 uses the WPJZGS weights for 411, 413 and 61 instead of the default. It must
             // be split before row 16, which takes it as its QiZhong row.
             SplitCell(this["$j2_3[17,6]$"], true, "nczzjzg", false,
-                JTableZXXCFAutoExecutor.WPJZGS[411], JTableZXXCFAutoExecutor.WPJZGS[413], JTableZXXCFAutoExecutor.WPJZGS[61]);
+                JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61]);
             // Row 16 is split by the "nmbzwcqpyry" key, not "nczzjzg", with row 17 as its QiZhong
             // row.
             SplitCellWithQiZhong(this["$j2_3[16,6]$"], "nmbzwcqpyry", false, this["$j2_3[17,6]$"]);
@@ -63,7 +63,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitCell(this["$j2_3[14,5]$"], true, "nczzjzg", false);
             SplitCell(this["$j2_3[15,5]$"], true, "nczzjzg", false);
             SplitCell(this["$j2_3[17,5]$"], true, "nczzjzg", false,
-                JTableZXXCFAutoExecutor.WPJZGS[411], JTableZXXCFAutoExecutor.WPJZGS[413], JTableZXXCFAutoExecutor.WPJZGS[61]);
+                JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61]);
             // In column 5, row 16 is split together with row 17 in one call, unlike column 6,
             // where it went through SplitCellWithQiZhong.
             SplitBothCellAndQiZhongAndChildren(true, this["$j2_3[16,5]$"], this["$j2_3[17,5]$"]);
@@ -88,7 +88,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitCellWithQiZhong(this["$j2_3[15,4]$"], "nczzjzg", false, this["$j2_3[15,5]$"]);
             // Row 17 keeps its WPJZGS weights in every column, alongside the cell to its right.
             SplitCellWithQiZhong(this["$j2_3[17,4]$"], "nczzjzg", false,
-                JTableZXXCFAutoExecutor.WPJZGS[411], JTableZXXCFAutoExecutor.WPJZGS[413], JTableZXXCFAutoExecutor.WPJZGS[61], this["$j2_3[17,5]$"]);
+                JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61], this["$j2_3[17,5]$"]);
             // Row 16 needs row 17's column 4 result and both rows' column 5 cells, so row 17 comes
             // first.
             SplitCellWithQiZhongAndChildren(this["$j2_3[16,4]$"], new string[] { this["$j2_3[17,4]$"] },
@@ -114,7 +114,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitCellWithQiZhong(this["$j2_3[14,3]$"], "mczzjzg", false, this["$j2_3[14,4]$"]);
             SplitCellWithQiZhong(this["$j2_3[15,3]$"], "mczzjzg", false, this["$j2_3[15,4]$"]);
             SplitCellWithQiZhong(this["$j2_3[17,3]$"], "mczzjzg", false,
-                JTableZXXCFAutoExecutor.WPJZGS[411], JTableZXXCFAutoExecutor.WPJZGS[413], JTableZXXCFAutoExecutor.WPJZGS[61], this["$j2_3[17,4]$"]);
+                JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61], this["$j2_3[17,4]$"]);
             SplitCellWithQiZhongAndChildren(this["$j2_3[16,3]$"], new string[] { this["$j2_3[17,3]$"] },
                 this["$j2_3[16,4]$"], this["$j2_3[17,4]$"]);
 
@@ -183,7 +183,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitCellWithQiZhong(this["$j2_3[14,1]$"], "mczzjzg", false, this["$j2_3[14,2]$"]);
             SplitCellWithQiZhong(this["$j2_3[15,1]$"], "mczzjzg", false, this["$j2_3[15,2]$"]);
             SplitCellWithQiZhong(this["$j2_3[17,1]$"], "mczzjzg", false,
-                JTableZXXCFAutoExecutor.WPJZGS[411], JTableZXXCFAutoExecutor.WPJZGS[413], JTableZXXCFAutoExecutor.WPJZGS[61], this["$j2_3[17,2]$"]);
+                JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61], this["$j2_3[17,2]$"]);
             SplitCellWithQiZhongAndChildren(this["$j2_3[16,1]$"], new string[] { this["$j2_3[17,1]$"] },
                 this["$j2_3[16,2]$"], this["$j2_3[17,2]$"]);
 
@@ -218,8 +218,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // row 26 is still added into row 18 further down.
             switch (JTableZXXCFAutoExecutor.Setting.XXLBDM)
             {
-                case 412:
-                case 415:
+                case XXLBDMEnum.XXLBDM412:
+                case XXLBDMEnum.XXLBDM415:
                     {
                         // Both flags are read once, so every column of rows 29 and 30 follows the
                         // same rule.
@@ -237,7 +237,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                             // Without the flag, 0 is passed where other calls pass the 411 weight,
                             // and the NPJXSS weights are passed for 413 and 61. This gives the 411
                             // side of row 29 a zero weight.
-                            SplitCell(this["$j2_3[29,6]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[29,6]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         if (hasMianFeiJiaoKeShu)
                         {
@@ -247,7 +247,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         {
                             // Row 30 follows the same zero-411 weighting as row 29, but under its
                             // own flag.
-                            SplitCell(this["$j2_3[30,6]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[30,6]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         // Row 26 is split only after rows 27 to 30, which are passed to it as its
                         // QiZhong rows.
@@ -262,7 +262,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCell(this["$j2_3[29,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[29,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         if (hasMianFeiJiaoKeShu)
                         {
@@ -270,7 +270,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCell(this["$j2_3[30,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[30,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         SplitCellWithQiZhong(this["$j2_3[26,5]$"],
                             this["$j2_3[27,5]$"], this["$j2_3[28,5]$"], this["$j2_3[29,5]$"], this["$j2_3[30,5]$"]);
@@ -283,7 +283,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCell(this["$j2_3[29,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[29,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         if (hasMianFeiJiaoKeShu)
                         {
@@ -291,7 +291,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCell(this["$j2_3[30,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[30,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         SplitCellWithQiZhong(this["$j2_3[26,4]$"],
                             this["$j2_3[27,4]$"], this["$j2_3[28,4]$"], this["$j2_3[29,4]$"], this["$j2_3[30,4]$"]);
@@ -304,7 +304,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCell(this["$j2_3[29,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[29,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         if (hasMianFeiJiaoKeShu)
                         {
@@ -312,7 +312,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCell(this["$j2_3[30,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                            SplitCell(this["$j2_3[30,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                         }
                         SplitCellWithQiZhong(this["$j2_3[26,3]$"],
                             this["$j2_3[27,3]$"], this["$j2_3[28,3]$"], this["$j2_3[29,3]$"], this["$j2_3[30,3]$"]);
@@ -339,7 +339,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCellWithQiZhong(this["$j2_3[29,1]$"], 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61],
+                            SplitCellWithQiZhong(this["$j2_3[29,1]$"], 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61],
                                 this["$j2_3[29,2]$"]);
                         }
                         if (hasMianFeiJiaoKeShu)
@@ -348,7 +348,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         }
                         else
                         {
-                            SplitCellWithQiZhong(this["$j2_3[30,1]$"], 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61],
+                            SplitCellWithQiZhong(this["$j2_3[30,1]$"], 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61],
                                 this["$j2_3[30,2]$"]);
                         }
                         // Row 26 column 1 needs the column 1 results of rows 27 to 30 and the
@@ -369,7 +369,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     break;
                 // Type 414 splits columns 6 and 5 of rows 26 to 30 with one call each and does not
                 // look at the two flags.
-                case 414:
+                case XXLBDMEnum.XXLBDM414:
                     SplitBothCellAndQiZhong(this["$j2_3[26,6]$"],
                         this["$j2_3[27,6]$"], this["$j2_3[28,6]$"], this["$j2_3[29,6]$"], this["$j2_3[30,6]$"]);
                     SplitBothCellAndQiZhong(this["$j2_3[26,5]$"],
@@ -428,8 +428,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Rows 19 and 20 are weighted by NMLTXRY for 411, 413 and 61 instead of the default
             // split.
-            SplitCell(this["$j2_3[19,6]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61]);
-            SplitCell(this["$j2_3[20,6]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61]);
+            SplitCell(this["$j2_3[19,6]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61]);
+            SplitCell(this["$j2_3[20,6]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61]);
             // This must follow the splits of both rows, because it overwrites their shares when
             // all three NMLTXRY weights are zero. It must also come before row 18 is summed.
             HandleLtxfIfNoLtxry(this["$j2_3[19,6]$"], this["$j2_3[20,6]$"]);
@@ -448,8 +448,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 this["$j2_3[23,6]$"], this["$j2_3[24,6]$"], this["$j2_3[25,6]$"], this["$j2_3[26,6]$"],
                 this["$j2_3[31,6]$"], this["$j2_3[32,6]$"]);
 
-            SplitCell(this["$j2_3[19,5]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61]);
-            SplitCell(this["$j2_3[20,5]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61]);
+            SplitCell(this["$j2_3[19,5]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61]);
+            SplitCell(this["$j2_3[20,5]$"], true, JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61]);
             HandleLtxfIfNoLtxry(this["$j2_3[19,5]$"], this["$j2_3[20,5]$"]);
             SplitCell(this["$j2_3[21,5]$"]);
             SplitCell(this["$j2_3[22,5]$"]);
@@ -467,9 +467,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             // Columns 4 and 3 of rows 19 and 20 pass the NMLTXRY weights together with the cell to
             // their right.
             SplitCellWithQiZhong(this["$j2_3[19,4]$"],
-                JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61], this["$j2_3[19,5]$"]);
+                JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61], this["$j2_3[19,5]$"]);
             SplitCellWithQiZhong(this["$j2_3[20,4]$"],
-                JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61], this["$j2_3[20,5]$"]);
+                JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61], this["$j2_3[20,5]$"]);
             HandleLtxfIfNoLtxry(this["$j2_3[19,4]$"], this["$j2_3[20,4]$"]);
             SplitCellWithQiZhong(this["$j2_3[21,4]$"], this["$j2_3[21,5]$"]);
             SplitCellWithQiZhong(this["$j2_3[22,4]$"], this["$j2_3[22,5]$"]);
@@ -485,9 +485,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 this["$j2_3[31,4]$"], this["$j2_3[32,4]$"]);
 
             SplitCellWithQiZhong(this["$j2_3[19,3]$"],
-                JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61], this["$j2_3[19,4]$"]);
+                JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61], this["$j2_3[19,4]$"]);
             SplitCellWithQiZhong(this["$j2_3[20,3]$"],
-                JTableZXXCFAutoExecutor.NMLTXRY[411], JTableZXXCFAutoExecutor.NMLTXRY[413], JTableZXXCFAutoExecutor.NMLTXRY[61], this["$j2_3[20,4]$"]);
+                JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61], this["$j2_3[20,4]$"]);
             HandleLtxfIfNoLtxry(this["$j2_3[19,3]$"], this["$j2_3[20,3]$"]);
             SplitCellWithQiZhong(this["$j2_3[21,3]$"], this["$j2_3[21,4]$"]);
             SplitCellWithQiZhong(this["$j2_3[22,3]$"], this["$j2_3[22,4]$"]);
@@ -939,17 +939,17 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Column 7 is used only in rows 72 to 83, 93 and 99 to 109, and is filled for type
             // code 411. Column 6 of these rows is then split with column 7 as its QiZhong cell.
-            SplitCellAllForSpecialType(this["$j2_3[73,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[74,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[75,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[76,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[77,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[78,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[79,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[80,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[81,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[82,7]$"], 411);
-            SplitCellAllForSpecialType(this["$j2_3[83,7]$"], 411);
+            SplitCellAllForSpecialType(this["$j2_3[73,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[74,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[75,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[76,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[77,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[78,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[79,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[80,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[81,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[82,7]$"], XXLBDMEnum.XXLBDM411);
+            SplitCellAllForSpecialType(this["$j2_3[83,7]$"], XXLBDMEnum.XXLBDM411);
 
             // Row 72 sums rows 73 to 82, and row 83 is left out as row 82's QiZhong row.
             Addition(this["$j2_3[72,7]$"],
@@ -1146,7 +1146,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 JTableZXXCFAutoExecutor.Setting.LSGXDM == 21 || JTableZXXCFAutoExecutor.Setting.LSGXDM == 22 ||
                 JTableZXXCFAutoExecutor.Setting.DQDM.StartsWith("6553") || JTableZXXCFAutoExecutor.Setting.DQDM.StartsWith("2327"))
             {
-                SetXXLBDMCellValueNext(411, this["$j2_3[85,1]$"], GetSourceCellValue(this["$j2_3[85,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[85,1]$"], GetSourceCellValue(this["$j2_3[85,1]$"]));
             }
             else
             {
@@ -1159,7 +1159,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 JTableZXXCFAutoExecutor.Setting.LSGXDM == 21 || JTableZXXCFAutoExecutor.Setting.LSGXDM == 22 ||
                 JTableZXXCFAutoExecutor.Setting.DQDM.StartsWith("6553") || JTableZXXCFAutoExecutor.Setting.DQDM.StartsWith("2327"))
             {
-                SetXXLBDMCellValueNext(411, this["$j2_3[88,1]$"], GetSourceCellValue(this["$j2_3[88,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[88,1]$"], GetSourceCellValue(this["$j2_3[88,1]$"]));
             }
             else
             {
@@ -1169,7 +1169,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Row 89 goes through the full column chain only for school type 414, paired with file
             // row 85. For any other type, each of its columns goes whole to 411.
-            if (JTableZXXCFAutoExecutor.Setting.XXLBDM == 414)
+            if (JTableZXXCFAutoExecutor.Setting.XXLBDM == XXLBDMEnum.XXLBDM414)
             {
                 SplitCell(this["$j2_3[89,6]$"]);
                 SplitCell(this["$j2_3[89,5]$"]);
@@ -1182,61 +1182,61 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             }
             else
             {
-                SetXXLBDMCellValueNext(411, this["$j2_3[89,6]$"], GetSourceCellValue(this["$j2_3[89,6]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[89,5]$"], GetSourceCellValue(this["$j2_3[89,5]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[89,4]$"], GetSourceCellValue(this["$j2_3[89,4]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[89,3]$"], GetSourceCellValue(this["$j2_3[89,3]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[89,2]$"], GetSourceCellValue(this["$j2_3[89,2]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[89,1]$"], GetSourceCellValue(this["$j2_3[89,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[89,6]$"], GetSourceCellValue(this["$j2_3[89,6]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[89,5]$"], GetSourceCellValue(this["$j2_3[89,5]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[89,4]$"], GetSourceCellValue(this["$j2_3[89,4]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[89,3]$"], GetSourceCellValue(this["$j2_3[89,3]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[89,2]$"], GetSourceCellValue(this["$j2_3[89,2]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[89,1]$"], GetSourceCellValue(this["$j2_3[89,1]$"]));
             }
             // Rows 90 to 92 are never split. For type 414 every column goes whole to 413;
             // otherwise every column goes to 411.
-            if (JTableZXXCFAutoExecutor.Setting.XXLBDM == 414)
+            if (JTableZXXCFAutoExecutor.Setting.XXLBDM == XXLBDMEnum.XXLBDM414)
             {
-                SetXXLBDMCellValueNext(413, this["$j2_3[90,6]$"], GetSourceCellValue(this["$j2_3[90,6]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[90,5]$"], GetSourceCellValue(this["$j2_3[90,5]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[90,4]$"], GetSourceCellValue(this["$j2_3[90,4]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[90,3]$"], GetSourceCellValue(this["$j2_3[90,3]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[90,2]$"], GetSourceCellValue(this["$j2_3[90,2]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[90,1]$"], GetSourceCellValue(this["$j2_3[90,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[90,6]$"], GetSourceCellValue(this["$j2_3[90,6]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[90,5]$"], GetSourceCellValue(this["$j2_3[90,5]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[90,4]$"], GetSourceCellValue(this["$j2_3[90,4]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[90,3]$"], GetSourceCellValue(this["$j2_3[90,3]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[90,2]$"], GetSourceCellValue(this["$j2_3[90,2]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[90,1]$"], GetSourceCellValue(this["$j2_3[90,1]$"]));
 
-                SetXXLBDMCellValueNext(413, this["$j2_3[91,6]$"], GetSourceCellValue(this["$j2_3[91,6]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[91,5]$"], GetSourceCellValue(this["$j2_3[91,5]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[91,4]$"], GetSourceCellValue(this["$j2_3[91,4]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[91,3]$"], GetSourceCellValue(this["$j2_3[91,3]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[91,2]$"], GetSourceCellValue(this["$j2_3[91,2]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[91,1]$"], GetSourceCellValue(this["$j2_3[91,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[91,6]$"], GetSourceCellValue(this["$j2_3[91,6]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[91,5]$"], GetSourceCellValue(this["$j2_3[91,5]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[91,4]$"], GetSourceCellValue(this["$j2_3[91,4]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[91,3]$"], GetSourceCellValue(this["$j2_3[91,3]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[91,2]$"], GetSourceCellValue(this["$j2_3[91,2]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[91,1]$"], GetSourceCellValue(this["$j2_3[91,1]$"]));
 
-                SetXXLBDMCellValueNext(413, this["$j2_3[92,6]$"], GetSourceCellValue(this["$j2_3[92,6]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[92,5]$"], GetSourceCellValue(this["$j2_3[92,5]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[92,4]$"], GetSourceCellValue(this["$j2_3[92,4]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[92,3]$"], GetSourceCellValue(this["$j2_3[92,3]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[92,2]$"], GetSourceCellValue(this["$j2_3[92,2]$"]));
-                SetXXLBDMCellValueNext(413, this["$j2_3[92,1]$"], GetSourceCellValue(this["$j2_3[92,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[92,6]$"], GetSourceCellValue(this["$j2_3[92,6]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[92,5]$"], GetSourceCellValue(this["$j2_3[92,5]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[92,4]$"], GetSourceCellValue(this["$j2_3[92,4]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[92,3]$"], GetSourceCellValue(this["$j2_3[92,3]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[92,2]$"], GetSourceCellValue(this["$j2_3[92,2]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3[92,1]$"], GetSourceCellValue(this["$j2_3[92,1]$"]));
 
             }
             else
             {
-                SetXXLBDMCellValueNext(411, this["$j2_3[90,6]$"], GetSourceCellValue(this["$j2_3[90,6]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[90,5]$"], GetSourceCellValue(this["$j2_3[90,5]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[90,4]$"], GetSourceCellValue(this["$j2_3[90,4]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[90,3]$"], GetSourceCellValue(this["$j2_3[90,3]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[90,2]$"], GetSourceCellValue(this["$j2_3[90,2]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[90,1]$"], GetSourceCellValue(this["$j2_3[90,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[90,6]$"], GetSourceCellValue(this["$j2_3[90,6]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[90,5]$"], GetSourceCellValue(this["$j2_3[90,5]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[90,4]$"], GetSourceCellValue(this["$j2_3[90,4]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[90,3]$"], GetSourceCellValue(this["$j2_3[90,3]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[90,2]$"], GetSourceCellValue(this["$j2_3[90,2]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[90,1]$"], GetSourceCellValue(this["$j2_3[90,1]$"]));
 
-                SetXXLBDMCellValueNext(411, this["$j2_3[91,6]$"], GetSourceCellValue(this["$j2_3[91,6]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[91,5]$"], GetSourceCellValue(this["$j2_3[91,5]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[91,4]$"], GetSourceCellValue(this["$j2_3[91,4]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[91,3]$"], GetSourceCellValue(this["$j2_3[91,3]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[91,2]$"], GetSourceCellValue(this["$j2_3[91,2]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[91,1]$"], GetSourceCellValue(this["$j2_3[91,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[91,6]$"], GetSourceCellValue(this["$j2_3[91,6]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[91,5]$"], GetSourceCellValue(this["$j2_3[91,5]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[91,4]$"], GetSourceCellValue(this["$j2_3[91,4]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[91,3]$"], GetSourceCellValue(this["$j2_3[91,3]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[91,2]$"], GetSourceCellValue(this["$j2_3[91,2]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[91,1]$"], GetSourceCellValue(this["$j2_3[91,1]$"]));
 
-                SetXXLBDMCellValueNext(411, this["$j2_3[92,6]$"], GetSourceCellValue(this["$j2_3[92,6]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[92,5]$"], GetSourceCellValue(this["$j2_3[92,5]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[92,4]$"], GetSourceCellValue(this["$j2_3[92,4]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[92,3]$"], GetSourceCellValue(this["$j2_3[92,3]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[92,2]$"], GetSourceCellValue(this["$j2_3[92,2]$"]));
-                SetXXLBDMCellValueNext(411, this["$j2_3[92,1]$"], GetSourceCellValue(this["$j2_3[92,1]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[92,6]$"], GetSourceCellValue(this["$j2_3[92,6]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[92,5]$"], GetSourceCellValue(this["$j2_3[92,5]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[92,4]$"], GetSourceCellValue(this["$j2_3[92,4]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[92,3]$"], GetSourceCellValue(this["$j2_3[92,3]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[92,2]$"], GetSourceCellValue(this["$j2_3[92,2]$"]));
+                SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3[92,1]$"], GetSourceCellValue(this["$j2_3[92,1]$"]));
 
 
             }
@@ -1272,7 +1272,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Row 93 follows the same column chain as rows 72 to 83, but its column 1 split has no
             // pair around it.
-            SplitCellAllForSpecialType(this["$j2_3[93,7]$"], 411);
+            SplitCellAllForSpecialType(this["$j2_3[93,7]$"], XXLBDMEnum.XXLBDM411);
 
             SplitCellWithQiZhong(this["$j2_3[93,6]$"], this["$j2_3[93,7]$"]);
             SplitCell(this["$j2_3[93,5]$"]);
@@ -1338,7 +1338,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             #region 第98行，第99行，第100行，第101行，第102行，第103行，第104行，第105行，第106行，第107行，第108行，第109行
 
             // Rows 99 to 109 mirror rows 73 to 83, 26 rows up, and pair with file rows 94 to 104.
-            this.SplitCellAllForSpecialType(this["$j2_3[99,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[99,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[99,6]$"], this["$j2_3[99,7]$"]);
 
@@ -1360,7 +1360,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[99,2]$", "$j2_3f[94,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[100,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[100,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[100,6]$"], this["$j2_3[100,7]$"]);
 
@@ -1381,7 +1381,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[100,2]$", "$j2_3f[95,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[101,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[101,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[101,6]$"], this["$j2_3[101,7]$"]);
 
@@ -1401,7 +1401,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[101,2]$", "$j2_3f[96,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[102,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[102,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[102,6]$"], this["$j2_3[102,7]$"]);
 
@@ -1422,7 +1422,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[102,2]$", "$j2_3f[97,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[103,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[103,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[103,6]$"], this["$j2_3[103,7]$"]);
 
@@ -1443,7 +1443,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[103,2]$", "$j2_3f[98,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[104,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[104,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[104,6]$"], this["$j2_3[104,7]$"]);
 
@@ -1464,7 +1464,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[104,2]$", "$j2_3f[99,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[105,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[105,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[105,6]$"], this["$j2_3[105,7]$"]);
 
@@ -1485,7 +1485,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[105,2]$", "$j2_3f[100,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[106,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[106,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[106,6]$"], this["$j2_3[106,7]$"]);
 
@@ -1505,7 +1505,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[106,2]$", "$j2_3f[101,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[107,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[107,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[107,6]$"], this["$j2_3[107,7]$"]);
 
@@ -1525,7 +1525,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[107,2]$", "$j2_3f[102,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[108,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[108,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[108,6]$"], this["$j2_3[108,7]$"]);
 
@@ -1545,7 +1545,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             RemoveExecutorsValue("$j2_3[108,2]$", "$j2_3f[103,1]$", executor);
 
 
-            this.SplitCellAllForSpecialType(this["$j2_3[109,7]$"], 411);
+            this.SplitCellAllForSpecialType(this["$j2_3[109,7]$"], XXLBDMEnum.XXLBDM411);
 
             this.SplitCellWithQiZhong(this["$j2_3[109,6]$"], this["$j2_3[109,7]$"]);
 
@@ -1681,13 +1681,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     string sourceName1 = this[string.Format("$j2_3[{0},1]$", i)];
                     string sourceName2 = this[string.Format("$j2_3[{0},2]$", i)];
 
-                    this.SetXXLBDMCellValue(61, sourceName1, this.GetXXLBDMCellValue(61, sourceName2));
-                    this.SetXXLBDMCellValue(413, sourceName1, this.GetXXLBDMCellValue(413, sourceName2));
+                    this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, sourceName1, this.GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, sourceName2));
+                    this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, sourceName1, this.GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, sourceName2));
                     // This must come after the two lines above. It reads back the 413 and 61
                     // shares just written to the column 1 cell, not the ones the earlier splits
                     // left there.
-                    this.SetXXLBDMCellValue(411, sourceName1,
-                        this.GetSourceCellValue(sourceName1) - this.GetXXLBDMCellValue(413, sourceName1) - this.GetXXLBDMCellValue(61, sourceName1));
+                    this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, sourceName1,
+                        this.GetSourceCellValue(sourceName1) - this.GetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, sourceName1) - this.GetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, sourceName1));
 
                 }
                 for (int i = 1; i <= 84; i++)
@@ -1717,7 +1717,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         private void HandleLtxfIfNoLtxry(string cellNameLxf, string cellNameTxf)
         {
             // Only a total of exactly 0 goes on; any other sum leaves the split shares alone.
-            if (JTableZXXCFAutoExecutor.NMLTXRY[411] + JTableZXXCFAutoExecutor.NMLTXRY[413] + JTableZXXCFAutoExecutor.NMLTXRY[61] != 0)
+            if (JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM411] + JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM413] + JTableZXXCFAutoExecutor.NMLTXRY[XXLBDMEnum.XXLBDM61] != 0)
             {
                 return;
             }
@@ -1728,47 +1728,47 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             switch (JTableZXXCFAutoExecutor.Setting.XXLBDM)
             {
-                case 414://高等学校
+                case XXLBDMEnum.XXLBDM414://高等学校
                     {
                         if (lxf > 0)
                         {
-                            this.SetXXLBDMCellValue(413, cellNameLxf, lxf);
-                            this.SetXXLBDMCellValue(61, cellNameLxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, cellNameLxf, lxf);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, cellNameLxf, 0);
                         }
                         if (txf > 0)
                         {
-                            this.SetXXLBDMCellValue(413, cellNameTxf, txf);
-                            this.SetXXLBDMCellValue(61, cellNameTxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, cellNameTxf, txf);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, cellNameTxf, 0);
                         }
                     }
                     break;
-                case 412://中等学校
+                case XXLBDMEnum.XXLBDM412://中等学校
                     {
                         if (lxf > 0)
                         {
-                            this.SetXXLBDMCellValue(411, cellNameLxf, lxf);
-                            this.SetXXLBDMCellValue(413, cellNameLxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, cellNameLxf, lxf);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, cellNameLxf, 0);
                         }
                         if (txf > 0)
                         {
-                            this.SetXXLBDMCellValue(411, cellNameTxf, txf);
-                            this.SetXXLBDMCellValue(413, cellNameTxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, cellNameTxf, txf);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, cellNameTxf, 0);
                         }
                     }
                     break;
-                case 415://成人教育机构
+                case XXLBDMEnum.XXLBDM415://成人教育机构
                     {
                         if (lxf > 0)
                         {
-                            this.SetXXLBDMCellValue(411, cellNameLxf, lxf);
-                            this.SetXXLBDMCellValue(413, cellNameLxf, 0);
-                            this.SetXXLBDMCellValue(61, cellNameLxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, cellNameLxf, lxf);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, cellNameLxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, cellNameLxf, 0);
                         }
                         if (txf > 0)
                         {
-                            this.SetXXLBDMCellValue(411, cellNameTxf, txf);
-                            this.SetXXLBDMCellValue(413, cellNameTxf, 0);
-                            this.SetXXLBDMCellValue(61, cellNameTxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM411, cellNameTxf, txf);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM413, cellNameTxf, 0);
+                            this.SetXXLBDMCellValue(XXLBDMEnum.XXLBDM61, cellNameTxf, 0);
                         }
                     }
                     break;

@@ -31,7 +31,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 // Row 17 is split before row 16 because row 16's call takes row 17 as its child.
                 // Row 17 gets trim: false and the WPJZGS values for codes 411, 413 and 61, unlike
                 // rows 4 to 15.
-                this.SplitCell(this["$j2_3f[17,5]$"], true, sourceName: "nczzjzg", trim: false, newNPJXSS411Value: JTableZXXCFAutoExecutor.WPJZGS[411], newNPJXSS413Value: JTableZXXCFAutoExecutor.WPJZGS[413], newNPJXSS61Value: JTableZXXCFAutoExecutor.WPJZGS[61]);
+                this.SplitCell(this["$j2_3f[17,5]$"], true, sourceName: "nczzjzg", trim: false, newNPJXSS411Value: JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], newNPJXSS413Value: JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], newNPJXSS61Value: JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61]);
 
                 // Row 16 is derived together with its child row 17.
                 this.SplitBothCellAndQiZhongAndChildren(true, this["$j2_3f[16,5]$"], "nmbzwcqpyry", false, this["$j2_3f[17,5]$"]);
@@ -67,7 +67,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 this.SplitCell(this["$j2_3f[14,4]$"], true, sourceName: "nczzjzg");
                 this.SplitCell(this["$j2_3f[15,4]$"], true, sourceName: "nczzjzg");
 
-                this.SplitCell(this["$j2_3f[17,4]$"], true, sourceName: "nczzjzg", trim: false, newNPJXSS411Value: JTableZXXCFAutoExecutor.WPJZGS[411], newNPJXSS413Value: JTableZXXCFAutoExecutor.WPJZGS[413], newNPJXSS61Value: JTableZXXCFAutoExecutor.WPJZGS[61]);
+                this.SplitCell(this["$j2_3f[17,4]$"], true, sourceName: "nczzjzg", trim: false, newNPJXSS411Value: JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], newNPJXSS413Value: JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], newNPJXSS61Value: JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61]);
 
                 this.SplitBothCellAndQiZhongAndChildren(true, this["$j2_3f[16,4]$"], "nmbzwcqpyry", false, this["$j2_3f[17,4]$"]);
 
@@ -106,7 +106,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
                 // Row 17 is again split before row 16 and gets the same WPJZGS values for codes
                 // 411, 413 and 61 that its column 4 and 5 splits got.
-                this.SplitCellWithQiZhong(this["$j2_3f[17,3]$"], "nczzjzg", false, JTableZXXCFAutoExecutor.WPJZGS[411], JTableZXXCFAutoExecutor.WPJZGS[413], JTableZXXCFAutoExecutor.WPJZGS[61], this["$j2_3f[17,4]$"]);
+                this.SplitCellWithQiZhong(this["$j2_3f[17,3]$"], "nczzjzg", false, JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61], this["$j2_3f[17,4]$"]);
 
                 // Row 16 takes row 17 as its child in this column. It also takes rows 16 and 17
                 // from column 4 as the already finished values one column to the right.
@@ -143,7 +143,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 this.SplitCellWithQiZhong(this["$j2_3f[14,2]$"], "mczzjzg", false, this["$j2_3f[14,3]$"]);
                 this.SplitCellWithQiZhong(this["$j2_3f[15,2]$"], "mczzjzg", false, this["$j2_3f[15,3]$"]);
 
-                this.SplitCellWithQiZhong(this["$j2_3f[17,2]$"], "mczzjzg", false, JTableZXXCFAutoExecutor.WPJZGS[411], JTableZXXCFAutoExecutor.WPJZGS[413], JTableZXXCFAutoExecutor.WPJZGS[61], this["$j2_3f[17,3]$"]);
+                this.SplitCellWithQiZhong(this["$j2_3f[17,2]$"], "mczzjzg", false, JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM411], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.WPJZGS[XXLBDMEnum.XXLBDM61], this["$j2_3f[17,3]$"]);
 
                 this.SplitCellWithQiZhongAndChildren(this["$j2_3f[16,2]$"], new string[] { this["$j2_3f[17,2]$"] }, this["$j2_3f[16,3]$"], this["$j2_3f[17,3]$"]);
 
@@ -214,8 +214,8 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             {
                 #region Öи߸߿ÉÒÔÓÐ½±Ñ§½ð£¬Ò²¿ÉÒÔÓÐÃâ·Ñ½Ìïп°
 
-                case 412:
-                case 415:
+                case XXLBDMEnum.XXLBDM412:
+                case XXLBDMEnum.XXLBDM415:
                     // Both flags come from shared static settings. hasHuoShiBuZhu decides how row 29 is
                     // split and hasMianFeiJiaoKeShu decides how row 30 is split, in every column.
                     hasHuoShiBuZhu = JTableZXXCFAutoExecutor.ExtendGaoZhongHasHuoShiBuZhu;
@@ -233,7 +233,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                         // When the flag is off, row 29 gets the extended SplitCell call with a 0d
                         // argument and the NPJXSS entries for codes 413 and 61. The flagged branch
                         // uses the plain split instead.
-                        this.SplitCell(this["$j2_3f[29,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[29,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     if (hasMianFeiJiaoKeShu)
@@ -242,7 +242,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        this.SplitCell(this["$j2_3f[30,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[30,5]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     // Row 26 is derived from rows 27 to 30 in the same column, so those four rows
@@ -258,7 +258,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        this.SplitCell(this["$j2_3f[29,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[29,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     if (hasMianFeiJiaoKeShu)
@@ -267,7 +267,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        this.SplitCell(this["$j2_3f[30,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[30,4]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     this.SplitCellWithQiZhong(this["$j2_3f[26,4]$"], this["$j2_3f[27,4]$"], this["$j2_3f[28,4]$"], this["$j2_3f[29,4]$"], this["$j2_3f[30,4]$"]);
@@ -281,7 +281,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        this.SplitCell(this["$j2_3f[29,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[29,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     if (hasMianFeiJiaoKeShu)
@@ -290,7 +290,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        this.SplitCell(this["$j2_3f[30,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[30,3]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     this.SplitCellWithQiZhong(this["$j2_3f[26,3]$"], this["$j2_3f[27,3]$"], this["$j2_3f[28,3]$"], this["$j2_3f[29,3]$"], this["$j2_3f[30,3]$"]);
@@ -304,7 +304,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        this.SplitCell(this["$j2_3f[29,2]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[29,2]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     if (hasMianFeiJiaoKeShu)
@@ -313,7 +313,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                     }
                     else
                     {
-                        this.SplitCell(this["$j2_3f[30,2]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[413], JTableZXXCFAutoExecutor.NPJXSS[61]);
+                        this.SplitCell(this["$j2_3f[30,2]$"], true, 0d, JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM413], JTableZXXCFAutoExecutor.NPJXSS[XXLBDMEnum.XXLBDM61]);
                     }
 
                     this.SplitCellWithQiZhong(this["$j2_3f[26,2]$"], this["$j2_3f[27,2]$"], this["$j2_3f[28,2]$"], this["$j2_3f[29,2]$"], this["$j2_3f[30,2]$"]);
@@ -336,7 +336,7 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 // are split together there. Each column to the left, down to column 1, is then
                 // derived from the one to its right. Column 5 of rows 26 to 30 is not written for
                 // this code.
-                case 414:
+                case XXLBDMEnum.XXLBDM414:
                     this.SplitBothCellAndQiZhong(this["$j2_3f[26,4]$"], this["$j2_3f[27,4]$"], this["$j2_3f[28,4]$"], this["$j2_3f[29,4]$"], this["$j2_3f[30,4]$"]);
 
                     this.SplitCellWithQiZhong(this["$j2_3f[27,3]$"], this["$j2_3f[27,4]$"]);
@@ -957,13 +957,13 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Row 85 is set directly from the source cells, keyed to code 411, for every school
             // type except 414. Only type 414 splits it and derives column 1 as columns 2 plus 5.
-            if (JTableZXXCFAutoExecutor.Setting.XXLBDM != 414)
+            if (JTableZXXCFAutoExecutor.Setting.XXLBDM != XXLBDMEnum.XXLBDM414)
             {
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[85,5]$"], this.GetSourceCellValue(this["$j2_3f[85,5]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[85,4]$"], this.GetSourceCellValue(this["$j2_3f[85,4]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[85,3]$"], this.GetSourceCellValue(this["$j2_3f[85,3]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[85,2]$"], this.GetSourceCellValue(this["$j2_3f[85,2]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[85,1]$"], this.GetSourceCellValue(this["$j2_3f[85,1]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[85,5]$"], this.GetSourceCellValue(this["$j2_3f[85,5]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[85,4]$"], this.GetSourceCellValue(this["$j2_3f[85,4]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[85,3]$"], this.GetSourceCellValue(this["$j2_3f[85,3]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[85,2]$"], this.GetSourceCellValue(this["$j2_3f[85,2]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[85,1]$"], this.GetSourceCellValue(this["$j2_3f[85,1]$"]));
             }
             else
             {
@@ -976,33 +976,33 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
 
             // Rows 86 and 87 are always set from their source cells. The key is 413 for type 414
             // and 411 for every other type.
-            if (JTableZXXCFAutoExecutor.Setting.XXLBDM == 414)
+            if (JTableZXXCFAutoExecutor.Setting.XXLBDM == XXLBDMEnum.XXLBDM414)
             {
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[86,5]$"], this.GetSourceCellValue(this["$j2_3f[86,5]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[86,4]$"], this.GetSourceCellValue(this["$j2_3f[86,4]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[86,3]$"], this.GetSourceCellValue(this["$j2_3f[86,3]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[86,2]$"], this.GetSourceCellValue(this["$j2_3f[86,2]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[86,1]$"], this.GetSourceCellValue(this["$j2_3f[86,1]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[86,5]$"], this.GetSourceCellValue(this["$j2_3f[86,5]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[86,4]$"], this.GetSourceCellValue(this["$j2_3f[86,4]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[86,3]$"], this.GetSourceCellValue(this["$j2_3f[86,3]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[86,2]$"], this.GetSourceCellValue(this["$j2_3f[86,2]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[86,1]$"], this.GetSourceCellValue(this["$j2_3f[86,1]$"]));
 
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[87,5]$"], this.GetSourceCellValue(this["$j2_3f[87,5]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[87,4]$"], this.GetSourceCellValue(this["$j2_3f[87,4]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[87,3]$"], this.GetSourceCellValue(this["$j2_3f[87,3]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[87,2]$"], this.GetSourceCellValue(this["$j2_3f[87,2]$"]));
-                this.SetXXLBDMCellValueNext(413, this["$j2_3f[87,1]$"], this.GetSourceCellValue(this["$j2_3f[87,1]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[87,5]$"], this.GetSourceCellValue(this["$j2_3f[87,5]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[87,4]$"], this.GetSourceCellValue(this["$j2_3f[87,4]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[87,3]$"], this.GetSourceCellValue(this["$j2_3f[87,3]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[87,2]$"], this.GetSourceCellValue(this["$j2_3f[87,2]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM413, this["$j2_3f[87,1]$"], this.GetSourceCellValue(this["$j2_3f[87,1]$"]));
             }
             else
             {
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[86,5]$"], this.GetSourceCellValue(this["$j2_3f[86,5]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[86,4]$"], this.GetSourceCellValue(this["$j2_3f[86,4]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[86,3]$"], this.GetSourceCellValue(this["$j2_3f[86,3]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[86,2]$"], this.GetSourceCellValue(this["$j2_3f[86,2]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[86,1]$"], this.GetSourceCellValue(this["$j2_3f[86,1]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[86,5]$"], this.GetSourceCellValue(this["$j2_3f[86,5]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[86,4]$"], this.GetSourceCellValue(this["$j2_3f[86,4]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[86,3]$"], this.GetSourceCellValue(this["$j2_3f[86,3]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[86,2]$"], this.GetSourceCellValue(this["$j2_3f[86,2]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[86,1]$"], this.GetSourceCellValue(this["$j2_3f[86,1]$"]));
 
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[87,5]$"], this.GetSourceCellValue(this["$j2_3f[87,5]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[87,4]$"], this.GetSourceCellValue(this["$j2_3f[87,4]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[87,3]$"], this.GetSourceCellValue(this["$j2_3f[87,3]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[87,2]$"], this.GetSourceCellValue(this["$j2_3f[87,2]$"]));
-                this.SetXXLBDMCellValueNext(411, this["$j2_3f[87,1]$"], this.GetSourceCellValue(this["$j2_3f[87,1]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[87,5]$"], this.GetSourceCellValue(this["$j2_3f[87,5]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[87,4]$"], this.GetSourceCellValue(this["$j2_3f[87,4]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[87,3]$"], this.GetSourceCellValue(this["$j2_3f[87,3]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[87,2]$"], this.GetSourceCellValue(this["$j2_3f[87,2]$"]));
+                this.SetXXLBDMCellValueNext(XXLBDMEnum.XXLBDM411, this["$j2_3f[87,1]$"], this.GetSourceCellValue(this["$j2_3f[87,1]$"]));
             }
 
             #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using Beldevo.Year_2020_Rep.JTableLibUnity;
 using Beldevo.Year_2020_Rep.JTableLibUnity.Model;
 using Beldevo.Year_2020_Rep.Unity;
 using Beldevo.Year_2020_Rep.Model;
@@ -105,18 +106,18 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                             {
                                                 // Detail columns whose category code has no child
                                                 // table keep whatever value the parent already held.
-                                                case 411:
+                                                case JTableCommonCollection.XXLBDM_411:
                                                     targetTable.SetRow(0, "j_sl_ncgz", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 413:
+                                                case JTableCommonCollection.XXLBDM_413:
                                                     targetTable.SetRow(0, "j_sl_nccz", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 61:
+                                                case JTableCommonCollection.XXLBDM_61:
                                                     targetTable.SetRow(0, "j_sl_ncxx", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
                                                 // Category 412 has no detail column, but its total
                                                 // still counts in the sum written below.
-                                                case 412:
+                                                case JTableCommonCollection.XXLBDM_412:
                                                     break;
                                             }
                                         }
@@ -129,16 +130,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                         {
                                             switch (kv.Key)
                                             {
-                                                case 411:
+                                                case JTableCommonCollection.XXLBDM_411:
                                                     targetTable.SetRow(0, "j_sl_ncgzsbjd", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 413:
+                                                case JTableCommonCollection.XXLBDM_413:
                                                     targetTable.SetRow(0, "j_sl_ncczsbjd", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 61:
+                                                case JTableCommonCollection.XXLBDM_61:
                                                     targetTable.SetRow(0, "j_sl_ncxxsbjd", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 412:
+                                                case JTableCommonCollection.XXLBDM_412:
                                                     break;
                                             }
                                         }
@@ -149,16 +150,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                         {
                                             switch (kv.Key)
                                             {
-                                                case 411:
+                                                case JTableCommonCollection.XXLBDM_411:
                                                     targetTable.SetRow(0, "j_sl_nmgz", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 413:
+                                                case JTableCommonCollection.XXLBDM_413:
                                                     targetTable.SetRow(0, "j_sl_nmcz", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 61:
+                                                case JTableCommonCollection.XXLBDM_61:
                                                     targetTable.SetRow(0, "j_sl_nmxx", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 412:
+                                                case JTableCommonCollection.XXLBDM_412:
                                                     break;
                                             }
                                         }
@@ -169,16 +170,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                         {
                                             switch (kv.Key)
                                             {
-                                                case 411:
+                                                case JTableCommonCollection.XXLBDM_411:
                                                     targetTable.SetRow(0, "j_sl_ncgzjsxs", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 413:
+                                                case JTableCommonCollection.XXLBDM_413:
                                                     targetTable.SetRow(0, "j_sl_ncczjsxs", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 61:
+                                                case JTableCommonCollection.XXLBDM_61:
                                                     targetTable.SetRow(0, "j_sl_ncxxjsxs", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 412:
+                                                case JTableCommonCollection.XXLBDM_412:
                                                     break;
                                             }
                                         }
@@ -189,16 +190,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                         {
                                             switch (kv.Key)
                                             {
-                                                case 411:
+                                                case JTableCommonCollection.XXLBDM_411:
                                                     targetTable.SetRow(0, "j_sl_nmgzsbjd", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 413:
+                                                case JTableCommonCollection.XXLBDM_413:
                                                     targetTable.SetRow(0, "j_sl_nmczsbjd", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 61:
+                                                case JTableCommonCollection.XXLBDM_61:
                                                     targetTable.SetRow(0, "j_sl_nmxxsbjd", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 412:
+                                                case JTableCommonCollection.XXLBDM_412:
                                                     break;
                                             }
                                         }
@@ -209,16 +210,16 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                                         {
                                             switch (kv.Key)
                                             {
-                                                case 411:
+                                                case JTableCommonCollection.XXLBDM_411:
                                                     targetTable.SetRow(0, "j_sl_nmgzjsxs", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 413:
+                                                case JTableCommonCollection.XXLBDM_413:
                                                     targetTable.SetRow(0, "j_sl_nmczjsxs", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 61:
+                                                case JTableCommonCollection.XXLBDM_61:
                                                     targetTable.SetRow(0, "j_sl_nmxxjsxs", kv.Value.Achieve<long>(0, item.DataColumnName));
                                                     break;
-                                                case 412:
+                                                case JTableCommonCollection.XXLBDM_412:
                                                     break;
                                             }
                                         }
