@@ -1204,9 +1204,9 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
             SplitCellWithQiZhongAndChildren(true, cellName, GaoZhongStuNum, ChuZhongStuNum, XiaoXueStuNum, qiZhongCellNames);
         }
 
-        public void SplitCellWithQiZhong(string cellName, string field, bool inPut, double GaoZhongStuNum, double ChuZhongStuNum, double XiaoXueStuNum, params string[] qiZhongCellNames)
+        public void SplitCellWithQiZhong(string cellName, string field, bool isInput, double GaoZhongStuNum, double ChuZhongStuNum, double XiaoXueStuNum, params string[] qiZhongCellNames)
         {
-            SplitCellWithQiZhongAndChildren(true, cellName, field, inPut, GaoZhongStuNum, ChuZhongStuNum, XiaoXueStuNum, qiZhongCellNames);
+            SplitCellWithQiZhongAndChildren(true, cellName, field, isInput, GaoZhongStuNum, ChuZhongStuNum, XiaoXueStuNum, qiZhongCellNames);
         }
 
         /// <summary>
@@ -1312,11 +1312,11 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="cellName"></param>
         /// <param name="field"></param>
         /// <param name="isInput"></param>
-        /// <param name="model"></param>
+        /// <param name="mode"></param>
         /// <param name="qiZhongOrChildrenCellNames"></param>
-        public void SplitBothCellAndQiZhongAndChildren(bool isQizhongShu, string cellName, string field, bool isInput, SplitMode model, params string[] qiZhongOrChildrenCellNames)
+        public void SplitBothCellAndQiZhongAndChildren(bool isQizhongShu, string cellName, string field, bool isInput, SplitMode mode, params string[] qiZhongOrChildrenCellNames)
         {
-            if (model == SplitMode.TwoSplit)
+            if (mode == SplitMode.TwoSplit)
             {
                 foreach (string qiZhongCellName in qiZhongOrChildrenCellNames)
                 {
@@ -1326,22 +1326,22 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
                 return;
             }
 
-            if (model == SplitMode.ChildSplit)
+            if (mode == SplitMode.ChildSplit)
             {
                 foreach (string qiZhongCellName in qiZhongOrChildrenCellNames)
                 {
                     this.SplitCell(qiZhongCellName, true, field, isInput);
                 }
-                SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, model, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
+                SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, mode, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
                 return;
             }
 
-            // SplitMode.ParentSplit == model
+            // SplitMode.ParentSplit == mode
             foreach (string qiZhongCellName in qiZhongOrChildrenCellNames)
             {
                 this.SplitCell(qiZhongCellName, true, field, isInput);
             }
-            SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, model, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
+            SplitCellWithQiZhongAndChildren(isQizhongShu, cellName, field, isInput, mode, NPJXSS[XXLBDMEnum.XXLBDM411], NPJXSS[XXLBDMEnum.XXLBDM413], NPJXSS[XXLBDMEnum.XXLBDM61], qiZhongOrChildrenCellNames);
         }
 
         /// <summary>
@@ -1534,12 +1534,12 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// <param name="cellName"></param>
         /// <param name="field"></param>
         /// <param name="isInput"></param>
-        /// <param name="model"></param>
+        /// <param name="mode"></param>
         /// <param name="GaoZhongStuNum"></param>
         /// <param name="ChuZhongStuNum"></param>
         /// <param name="XiaoXueStuNum"></param>
         /// <param name="qiZhongOrChildrenCellNames"></param>
-        public void SplitCellWithQiZhongAndChildren(bool isQizhongShu, string cellName, string field, bool isInput, SplitMode model, double GaoZhongStuNum, double ChuZhongStuNum, double XiaoXueStuNum, params string[] qiZhongOrChildrenCellNames)
+        public void SplitCellWithQiZhongAndChildren(bool isQizhongShu, string cellName, string field, bool isInput, SplitMode mode, double GaoZhongStuNum, double ChuZhongStuNum, double XiaoXueStuNum, params string[] qiZhongOrChildrenCellNames)
         {
             long lgAllMoney = this.SourceTable.Achieve<long>(0, cellName);
             if (lgAllMoney <= 0)
@@ -2698,15 +2698,15 @@ namespace Beldevo.Year_2020_Rep.JTableLibCollection
         /// 使cellName格各小类的值不大于另两格对应小类的值之和，超出部分摊给未超出的小类
         /// </summary>
         /// <param name="cellName"></param>
-        /// <param name="cellOneValuesDic"></param>
-        /// <param name="cellTwoValuesDic"></param>
-        private void AdjustCellToLessEqualSpecialCell(string cellName, long[] cellOneValuesDic, long[] cellTwoValuesDic)
+        /// <param name="cellOneValues"></param>
+        /// <param name="cellTwoValues"></param>
+        private void AdjustCellToLessEqualSpecialCell(string cellName, long[] cellOneValues, long[] cellTwoValues)
         {
             int[] xxlbdms = new int[3] { XXLBDMEnum.XXLBDM411, XXLBDMEnum.XXLBDM413, XXLBDMEnum.XXLBDM61 };
             long[] cellValues = this.GetChildValue(cellName);
             // The limit per type is the sum of the two given cells. Over-limit types are cut to
             // the limit unless the limit is negative.
-            long[] limitValues = new long[3] { cellOneValuesDic[0] + cellTwoValuesDic[0], cellOneValuesDic[1] + cellTwoValuesDic[1], cellOneValuesDic[2] + cellTwoValuesDic[2] };
+            long[] limitValues = new long[3] { cellOneValues[0] + cellTwoValues[0], cellOneValues[1] + cellTwoValues[1], cellOneValues[2] + cellTwoValues[2] };
             long overValue = 0;
             List<int> adjustIndexes = new List<int>();
             for (int i = 0; i < cellValues.Length; i++)
